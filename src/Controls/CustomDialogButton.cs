@@ -38,14 +38,14 @@ namespace SATAlignTool.Controls
             ClickHandler = handler;
 
         }
-        public CustomDialogButton(string sText, bool closeOnClick, eClickType clickType, string customClickName, Clicked handler, Color FgColor, Color BgColor) :
-            this(sText, closeOnClick, clickType, customClickName, handler)
+        public CustomDialogButton(string sText, bool enable, eClickType eType, string sReturnResult, Clicked clickHandler, Color ButtonTextColor, Color ButtonColor) :
+            this(sText, enable, eType, sReturnResult, clickHandler)
         {
             // Hover colours start as the swapped normal colours, so hovering inverts the button.
-            this.ForeColor = FgColor;
-            this.BackColor = BgColor;
-            this.HoverBackColor = FgColor;
-            this.HoverForeColor = BgColor;
+            this.ForeColor = ButtonTextColor;
+            this.BackColor = ButtonColor;
+            this.HoverBackColor = ButtonTextColor;
+            this.HoverForeColor = ButtonColor;
         }
         public CustomDialogButton(string sText, bool closeOnClick, eClickType clickType, string customClickName, Clicked handler, Color FgColor, Color BgColor, Color HoverFgColor, Color HoverBgColor, int width = 100) :
             this(sText, closeOnClick, clickType, customClickName, handler, FgColor, BgColor)
@@ -78,6 +78,8 @@ namespace SATAlignTool.Controls
             {
                 if (ClickHandler != null)
                     ClickHandler(new CustomButtonClickEventArgs(ClickType, CustomClickName));
+                if (CloseOnClick)
+                    this.FindForm()?.Close();
 
             }
             catch (Exception ex)

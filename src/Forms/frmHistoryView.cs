@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ZedGraph;
 using SATAlignTool.Util;
-using SATAlignTool.Helpers;
 using RichControls;
 using System.Net.NetworkInformation;
 using System.Data.SQLite;
@@ -254,45 +253,45 @@ namespace SATAlignTool.Forms
             // add day and month.
             if (CommonUtil.PollPeriodInSeconds < 40000)
             {
-                GraphLevel.GraphPane.XAxis.ScaleFormat = "HH:mm:ss";
+                GraphLevel.GraphPane.XAxis.Scale.Format = "HH:mm:ss";
             }
             else
             {
-                GraphLevel.GraphPane.XAxis.ScaleFormat = "dd MMM HH:mm";
+                GraphLevel.GraphPane.XAxis.Scale.Format = "dd MMM HH:mm";
             }
             GraphLevel.GraphPane.XAxis.Type = AxisType.Date;
 
-            GraphLevel.GraphPane.IsShowTitle = false;
-            GraphLevel.GraphPane.AxisFill = new Fill(Color.FromArgb(255, 255, 255), Color.FromArgb(245, 245, 245), 90.0f);
-            GraphLevel.GraphPane.PaneFill = new Fill(Color.FromArgb(245, 245, 245), Color.FromArgb(232, 232, 232), 90.0f);
-            GraphLevel.GraphPane.XAxis.ScaleFontSpec.Angle = 5;
+            GraphLevel.GraphPane.Title.IsVisible = false;
+            GraphLevel.GraphPane.Chart.Fill = new Fill(Color.FromArgb(255, 255, 255), Color.FromArgb(245, 245, 245), 90.0f);
+            GraphLevel.GraphPane.Fill = new Fill(Color.FromArgb(245, 245, 245), Color.FromArgb(232, 232, 232), 90.0f);
+            GraphLevel.GraphPane.XAxis.Scale.FontSpec.Angle = 5;
             GraphLevel.GraphPane.Legend.IsVisible = false;
-            GraphLevel.GraphPane.YAxis.Title = "Current Reception Level(RX) [dB]";
-            GraphLevel.GraphPane.XAxis.IsShowTitle = false;
+            GraphLevel.GraphPane.YAxis.Title.Text = "Current Reception Level(RX) [dB]";
+            GraphLevel.GraphPane.XAxis.Title.IsVisible = false;
             // Grid units follow the poll period: under an hour, seconds and minutes; under a day,
             // minutes and hours; under 246400 s, hours and days; beyond that, days only.
             if (CommonUtil.PollPeriodInSeconds < 60 * 60)
             {
-                GraphLevel.GraphPane.XAxis.MinorUnit = DateUnit.Second;
-                GraphLevel.GraphPane.XAxis.MajorUnit = DateUnit.Minute;
-                GraphLevel.GraphPane.XAxis.IsShowGrid = true;
+                GraphLevel.GraphPane.XAxis.Scale.MinorUnit = DateUnit.Second;
+                GraphLevel.GraphPane.XAxis.Scale.MajorUnit = DateUnit.Minute;
+                GraphLevel.GraphPane.XAxis.MajorGrid.IsVisible = true;
             }
             else if (CommonUtil.PollPeriodInSeconds < 24 * 60 * 60)
             {
-                GraphLevel.GraphPane.XAxis.MinorUnit = DateUnit.Minute;
-                GraphLevel.GraphPane.XAxis.MajorUnit = DateUnit.Hour;
-                GraphLevel.GraphPane.XAxis.IsShowGrid = true;
+                GraphLevel.GraphPane.XAxis.Scale.MinorUnit = DateUnit.Minute;
+                GraphLevel.GraphPane.XAxis.Scale.MajorUnit = DateUnit.Hour;
+                GraphLevel.GraphPane.XAxis.MajorGrid.IsVisible = true;
             }
             else if (CommonUtil.PollPeriodInSeconds < 246400)
             {
-                GraphLevel.GraphPane.XAxis.MinorUnit = DateUnit.Hour;
-                GraphLevel.GraphPane.XAxis.MajorUnit = DateUnit.Day;
-                GraphLevel.GraphPane.XAxis.IsShowGrid = true;
+                GraphLevel.GraphPane.XAxis.Scale.MinorUnit = DateUnit.Hour;
+                GraphLevel.GraphPane.XAxis.Scale.MajorUnit = DateUnit.Day;
+                GraphLevel.GraphPane.XAxis.MajorGrid.IsVisible = true;
             }
             else
             {
-                GraphLevel.GraphPane.XAxis.MajorUnit = DateUnit.Day;
-                GraphLevel.GraphPane.XAxis.IsShowGrid = true;
+                GraphLevel.GraphPane.XAxis.Scale.MajorUnit = DateUnit.Day;
+                GraphLevel.GraphPane.XAxis.MajorGrid.IsVisible = true;
             }
 
             double[] xal = new double[] { };
@@ -300,7 +299,7 @@ namespace SATAlignTool.Forms
 
 
             // addPoint, runCheckLevel and fnResetValues address this curve as CurveList[0] and the
-            // readout as GraphItemList[0], so both must remain the first curve and the first item
+            // readout as GraphObjList[0], so both must remain the first curve and the first item
             // added to the pane. Each call adds another pair, and index 0 stays the first.
             LineItem curveAvgLine = GraphLevel.GraphPane.AddCurve(("Current Reception Level (RX)"), xal, yal, Color.DarkBlue);
             curveAvgLine.Line.Width = 2.5f;
@@ -310,7 +309,7 @@ namespace SATAlignTool.Forms
 
             //creation du texte pour le niveau á  l'affichage du graph
 
-            TextItem tValue = new TextItem("0 dB", 0.02f, 0.15f, CoordType.AxisFraction);
+            TextObj tValue = new TextObj("0 dB", 0.02f, 0.15f, CoordType.ChartFraction);
             // The readout is placed by fractions of the axis area, so it stays in place while the
             // axes rescale.
             tValue.Location.AlignH = AlignH.Left;
@@ -321,15 +320,15 @@ namespace SATAlignTool.Forms
             tValue.FontSpec.Size = 40;
             tValue.FontSpec.Fill = new Fill(Color.White, Color.LightGray, 45);
             tValue.FontSpec.StringAlignment = StringAlignment.Center;
-            GraphLevel.GraphPane.GraphItemList.Add(tValue);
+            GraphLevel.GraphPane.GraphObjList.Add(tValue);
 
 
-            GraphLevel.GraphPane.YAxis.Max = topConfig.LevelOptimal + 1;
-            GraphLevel.GraphPane.YAxis.MinorStep = 1;
-            GraphLevel.GraphPane.YAxis.Step = 1;
-            GraphLevel.GraphPane.YAxis.MinorStepAuto = true;
-            GraphLevel.GraphPane.YAxis.StepAuto = true;
-            GraphLevel.GraphPane.YAxis.MaxAuto = true;
+            GraphLevel.GraphPane.YAxis.Scale.Max = topConfig.LevelOptimal + 1;
+            GraphLevel.GraphPane.YAxis.Scale.MinorStep = 1;
+            GraphLevel.GraphPane.YAxis.Scale.MajorStep = 1;
+            GraphLevel.GraphPane.YAxis.Scale.MinorStepAuto = true;
+            GraphLevel.GraphPane.YAxis.Scale.MajorStepAuto = true;
+            GraphLevel.GraphPane.YAxis.Scale.MaxAuto = true;
 
             GraphLevel.Invalidate();
             Invalidate();
@@ -436,7 +435,7 @@ namespace SATAlignTool.Forms
                    string.IsNullOrEmpty(selSat)
               )
             {
-                string errorCaption = ServiceUtil.resourceService.GetResourceValue("MESSAGE_001", ServiceUtil.ApplicationSettings.Language, "Error");
+                string errorCaption = ServiceUtil.resourceService.GetResourceValue("TITLE_001", ServiceUtil.ApplicationSettings.Language, "Error");
 
                 if (string.IsNullOrEmpty(selSat))
                 {
@@ -780,7 +779,7 @@ namespace SATAlignTool.Forms
                 GraphLevel.GraphPane.CurveList[0].AddPoint(new XDate(date), value);
             }
 
-            (GraphLevel.GraphPane.GraphItemList[0] as TextItem).Text = Math.Round(value, 2).ToString() + " dB";
+            (GraphLevel.GraphPane.GraphObjList[0] as TextObj).Text = Math.Round(value, 2).ToString() + " dB";
 
             GraphLevel.AxisChange();
             GraphLevel.Invalidate();
@@ -861,7 +860,7 @@ namespace SATAlignTool.Forms
             initGraph();
             GraphLevel.GraphPane.CurveList[0].Clear();
 
-            (GraphLevel.GraphPane.GraphItemList[0] as TextItem).Text = "0 dB";
+            (GraphLevel.GraphPane.GraphObjList[0] as TextObj).Text = "0 dB";
 
             modemService.ResetDemoReadingLevel();
         }

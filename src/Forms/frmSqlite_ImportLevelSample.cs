@@ -296,6 +296,8 @@ namespace SATAlignTool.Forms
 
                 for (int r = 0; r < dgvFromExcelOrScript.Rows.Count; r++)
                 {
+                    if (dgvFromExcelOrScript.Rows[r].IsNewRow)
+                    { continue; }
                     // A comma goes before every row after the first, so rows are joined without a
                     // trailing separator.
                     if (r > 0)
@@ -336,6 +338,13 @@ namespace SATAlignTool.Forms
                 SaveDbCommand cmd = new SaveDbCommand();
                 cmd.SQL = sb2.ToString();
                 commands.Add(cmd);
+
+                var result = service.SaveData(commands);
+                if (!result.Result)
+                {
+                    System.Windows.Forms.MessageBox.Show("Create err: " + result.ErrorMessage);
+                }
+                LogOutput(result);
             }
             catch (Exception ex)
             {

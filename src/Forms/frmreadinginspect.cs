@@ -288,7 +288,7 @@ namespace SATAlignTool.Forms
             IPAddress hostIP;
             if (string.IsNullOrEmpty(this.cbAntennaSize.Text) || string.IsNullOrEmpty(this.cbCity.Text) || string.IsNullOrEmpty(this.cbCountry.Text) || string.IsNullOrEmpty(this.cbSatellite.Text))
             {
-                string msgTitle = ServiceUtil.resourceService.GetResourceValue("MESSAGE_001", ServiceUtil.ApplicationSettings.Language, "Error");
+                string msgTitle = ServiceUtil.resourceService.GetResourceValue("TITLE_001", ServiceUtil.ApplicationSettings.Language, "Error");
 
                 if (string.IsNullOrEmpty(this.cbSatellite.Text))
                 {
