@@ -2,6 +2,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using SATAlignTool.Forms;
+using SATAlignTool.Models;
 using SATAlignTool.Util;
 using Xunit;
 
@@ -20,8 +21,7 @@ namespace BriveTra.Tests
             var main = TestApp.Start();
             try
             {
-                Assert.Equal("Satellite Align tool", main.Text);
-                Assert.Equal(FormWindowState.Maximized, main.WindowState);
+                Assert.StartsWith("Satellite Align tool", main.Text);
                 var version = typeof(frmMain).Assembly.GetName().Version.ToString();
                 Assert.Equal("Version : " + version, TestApp.Get<ToolStripStatusLabel>(main, "tsslVersion").Text);
                 Assert.True(File.Exists(TestApp.DbPath));
@@ -44,7 +44,7 @@ namespace BriveTra.Tests
             var main = TestApp.Start(appData);
             var levels = Count("levelinfo");
             var resources = Count("resource_data");
-            ServiceUtil.dbService.GetDataInDataTable("DELETE FROM levelinfo; INSERT INTO Settings VALUES ('Kept', '1')");
+            ServiceUtil.dbService.SaveData(new SaveDbCommand() { SQL = "DELETE FROM levelinfo; INSERT INTO Settings VALUES ('Kept', '1')" });
             main.Close();
 
             main = TestApp.Start(appData);

@@ -32,10 +32,24 @@ namespace BriveTra.Tests
         public static frmMain Start(string appData = null)
         {
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", appData ?? NewFolder());
+            UseMessageLoop();
             var frm = new frmMain();
             frm.Show();
             Pump(200);
             return frm;
+        }
+
+        /// <summary>
+        /// As under Application.Run, the screens' workers report to this thread's message loop.
+        /// xunit sets its own context before each test method, so a test that starts a worker
+        /// from a constructor's form calls this first.
+        /// </summary>
+        public static void UseMessageLoop()
+        {
+            if (!(SynchronizationContext.Current is WindowsFormsSynchronizationContext))
+            {
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            }
         }
 
         public static string DbPath
@@ -74,6 +88,7 @@ namespace BriveTra.Tests
 
         public static void Click(object form, string handler)
         {
+            UseMessageLoop();
             Call(form, handler, form, EventArgs.Empty);
         }
 
@@ -108,7 +123,7 @@ namespace BriveTra.Tests
         /// </summary>
         public static Process StartStandIn(string exe, string args)
         {
-            var dir = Path.GetDirectoryName(typeof(TestApp).Assembly.Location);
+            var dir = AppDomain.CurrentDomain.BaseDirectory;
             var process = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(dir, exe) + "\" " + args)
             {
                 UseShellExecute = false,
