@@ -342,6 +342,7 @@ namespace SATAlignTool.Forms
         {
             try
             {
+                initGraph();
                 loadSatellites();
                 splitContainer1.SplitterDistance = 80;
                 lookDefaultGateway();
