@@ -619,8 +619,10 @@ namespace SATAlignTool.Forms
             var destImage = new Bitmap(width, height);
 
             // Copying the source DPI keeps later DrawImage(image, point) calls from rescaling by
-            // resolution; drawDiagrams draws these results that way.
-            destImage.SetResolution(image.HorizontalResolution, image.VerticalResolution);
+            // resolution; drawDiagrams draws these results that way. Under Mono a new Bitmap has
+            // no DPI (0), which SetResolution refuses, so such a source keeps the default.
+            if (image.HorizontalResolution > 0)
+                destImage.SetResolution(image.HorizontalResolution, image.VerticalResolution);
 
             using (var graphics = Graphics.FromImage(destImage))
             {
@@ -1569,6 +1571,7 @@ namespace SATAlignTool.Forms
             this.rbPolHor.TabStop = true;
             this.rbPolHor.Text = "Horizontal Polarization - RX (for all ObdeZo network)";
             this.rbPolHor.UseVisualStyleBackColor = false;
+            this.rbPolHor.CheckedChanged += new System.EventHandler(this.polarisation_CheckedChanged);
             // 
             // rbPolVert
             // 
