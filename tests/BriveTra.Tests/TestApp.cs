@@ -98,16 +98,26 @@ namespace BriveTra.Tests
         /// </summary>
         public static string CloseMessageBox(Action action)
         {
+            return CloseModal("MessageBox", action);
+        }
+
+        /// <summary>
+        /// Runs the action and closes the first modal window whose type name holds the given name;
+        /// returns its title, its texts and its controls' texts, or null when none showed.
+        /// </summary>
+        public static string CloseModal(string typeName, Action action)
+        {
             string shown = null;
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
+                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains(typeName) && f.Modal);
                 if (box != null)
                 {
                     timer.Stop();
                     shown = box.Text + "|" + string.Join("|", box.GetType().GetFields(ALL)
-                        .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box)));
+                        .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box)))
+                        + "|" + string.Join("|", box.Controls.Cast<Control>().Select(c => c.Text));
                     box.Close();
                 }
             };
