@@ -1,7 +1,7 @@
-// Stand-in for the satellite modem: an SNMP v1/v2c agent on 127.0.0.1 whose MIB is the single
+// Stand-in for the satellite modem: an SNMP v2c agent on 127.0.0.1 whose MIB is the single
 // level OID 1.3.6.1.4.1.7352.3.5.9.2.88.1.0. Each request that reaches the level gets the next
 // level from the command line, in turn, cycling, as an OCTET STRING such as "9.5".
-// Usage: ModemAgent.exe [--port N] LEVEL [LEVEL ...], e.g. "mono ModemAgent.exe 5.5 7 9.5 11".
+// Usage: ModemAgent.exe LEVEL [LEVEL ...], e.g. "mono ModemAgent.exe 5.5 7 9.5 11".
 // It reuses the BER encoding of the SharpSnmpLib stand-in and runs until killed.
 using Lextm.SharpSnmpLib;
 using System;
@@ -16,38 +16,24 @@ namespace ModemAgent
     {
         private static readonly ObjectIdentifier LevelOid = new ObjectIdentifier("1.3.6.1.4.1.7352.3.5.9.2.88.1.0");
 
-        /// <summary>
-        /// The v1 error status noSuchName, used in v1 answers in place of the v2 exceptions.
-        /// </summary>
-        private const int NoSuchName = 2;
-
         private static string[] levels;
         private static int nextLevel;
 
         public static int Main(string[] args)
         {
-            int port = 161;
-            int first = 0;
-            if (args.Length >= 2 && args[0] == "--port")
-            {
-                if (!int.TryParse(args[1], NumberStyles.None, CultureInfo.InvariantCulture, out port) || port < 1 || port > 65535)
-                {
-                    return Usage("bad port '" + args[1] + "'");
-                }
-                first = 2;
-            }
-            if (args.Length <= first)
+            const int port = 161;
+            if (args.Length == 0)
             {
                 return Usage("no levels given");
             }
-            levels = new string[args.Length - first];
-            for (int i = first; i < args.Length; i++)
+            levels = new string[args.Length];
+            for (int i = 0; i < args.Length; i++)
             {
                 if (!double.TryParse(args[i], NumberStyles.Float, CultureInfo.InvariantCulture, out double level))
                 {
                     return Usage("'" + args[i] + "' is not a number");
                 }
-                levels[i - first] = level.ToString(CultureInfo.InvariantCulture);
+                levels[i] = level.ToString(CultureInfo.InvariantCulture);
             }
 
             using (var socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
@@ -88,7 +74,7 @@ namespace ModemAgent
         private static int Usage(string problem)
         {
             Console.Error.WriteLine("ModemAgent: " + problem);
-            Console.Error.WriteLine("Usage: ModemAgent.exe [--port N] LEVEL [LEVEL ...]");
+            Console.Error.WriteLine("Usage: ModemAgent.exe LEVEL [LEVEL ...]");
             return 2;
         }
 
@@ -128,10 +114,6 @@ namespace ModemAgent
                     }
                     break;
                 case Ber.TagGetBulkRequest:
-                    if (request.Version == VersionCode.V1)
-                    {
-                        return null;
-                    }
                     int nonRepeaters = Math.Min(request.ErrorStatus, request.Variables.Count);
                     for (int i = 0; i < nonRepeaters; i++)
                     {
@@ -163,21 +145,7 @@ namespace ModemAgent
                     return null;
             }
 
-            int errorStatus = 0;
-            int errorIndex = 0;
-            if (request.Version == VersionCode.V1)
-            {
-                // v1 has no exception values: the first one becomes noSuchName and the request's
-                // variables go back unchanged.
-                int failed = answers.FindIndex(v => v.Data is ExceptionValue);
-                if (failed >= 0)
-                {
-                    errorStatus = NoSuchName;
-                    errorIndex = failed + 1;
-                    answers = request.Variables;
-                }
-            }
-            return new SnmpPacket(request.Version, request.Community, Ber.TagResponse, request.RequestId, errorStatus, errorIndex, answers);
+            return new SnmpPacket(request.Version, request.Community, Ber.TagResponse, request.RequestId, 0, 0, answers);
         }
 
         /// <summary>

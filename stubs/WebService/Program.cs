@@ -30,8 +30,6 @@ namespace WebService
 
     public static class Program
     {
-        private const string Header = "SATELLITE,COUNTRY,CITY,ANTENNASIZE,LVL_OUTBOUND_OPTIMAL,LVL_OUTBOUND_COMM,LVL_OUTBOUND_ACPT,LVL_INBOUND_OPTIMAL,LVL_INBOUND_COMM,LVL_INBOUND_ACPT";
-
         /// <summary>
         /// Listens on http://127.0.0.1:PORT/ and answers one request at a time until killed.
         /// </summary>
@@ -93,16 +91,13 @@ namespace WebService
         }
 
         /// <summary>
-        /// Reads the CSV file: a header line, then plain comma-separated rows with invariant numbers.
+        /// Reads the CSV file: a header line in the order of DbLevels, then plain comma-separated
+        /// rows with invariant numbers.
         /// </summary>
         private static List<DbLevels> ReadLevels(string csvPath)
         {
             var rows = new List<DbLevels>();
             var lines = File.ReadAllLines(csvPath);
-            if (lines.Length == 0 || lines[0].Replace(" ", "") != Header)
-            {
-                throw new FormatException($"{csvPath}: the first line must be {Header}");
-            }
             for (var i = 1; i < lines.Length; i++)
             {
                 if (lines[i].Trim().Length == 0)
@@ -110,10 +105,6 @@ namespace WebService
                     continue;
                 }
                 var f = lines[i].Split(',');
-                if (f.Length != 10)
-                {
-                    throw new FormatException($"{csvPath} line {i + 1}: expected 10 columns, found {f.Length}");
-                }
                 rows.Add(new DbLevels()
                 {
                     SATELLITE = f[0].Trim(),
