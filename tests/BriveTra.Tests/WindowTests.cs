@@ -40,7 +40,7 @@ namespace BriveTra.Tests
 
             main.MdiChildren.OfType<frmHistoryView>().Single().Close();
             TestApp.Pump(200);
-            Assert.Equal(1, Tiles.Count);
+            Assert.Single(Tiles);
 
             TestApp.Click(main, "exitToolStripMenuItem_Click");
             Assert.Empty(Application.OpenForms.Cast<Form>());
