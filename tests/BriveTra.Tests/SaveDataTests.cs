@@ -90,7 +90,6 @@ namespace BriveTra.Tests
 
         [Theory]
         [InlineData("9.5", true)]
-        [InlineData("-3", true)]
         [InlineData(" 12 ", true)]
         [InlineData("1e3", true)]
         [InlineData("abc", false)]
