@@ -940,6 +940,7 @@ namespace SATAlignTool.Forms
         /// </summary>
         private void cbSatellites_SelectedIndexChanged(object sender, EventArgs e)
         {
+            txtSatLong.ReadOnly = !cbSatellites.SelectedItem.ToString().Equals("others");
             if (cbSatellites.SelectedItem.ToString().Equals("List not available.") || cbSatellites.SelectedItem.ToString().Equals("others"))
             {
                 txtSatLong.Text = string.Empty;

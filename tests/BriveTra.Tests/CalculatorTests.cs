@@ -44,13 +44,17 @@ namespace BriveTra.Tests
         public void CalculateGivesTheAnglesAndDrawsTheDiagrams()
         {
             var satellites = Get<ComboBox>("cbSatellites");
-            satellites.SelectedItem = "Hispasat 30W-5";
-            Assert.Equal("-30", Get<TextBox>("txtSatLong").Text);
+            var satLong = Get<TextBox>("txtSatLong");
             satellites.SelectedItem = "others";
-            Assert.Equal("", Get<TextBox>("txtSatLong").Text);
+            satellites.SelectedItem = "Hispasat 30W-5";
+            Assert.Equal("-30", satLong.Text);
+            Assert.True(satLong.ReadOnly);
+            satellites.SelectedItem = "others";
+            Assert.Equal("", satLong.Text);
+            Assert.False(satLong.ReadOnly);
 
             Decimal("50", "4");
-            Get<TextBox>("txtSatLong").Text = "68";
+            satLong.Text = "68";
             Get<RadioButton>("rbPolVert").Checked = true;
             TestApp.Click(screen, "btCalculate_Click");
 
@@ -97,7 +101,6 @@ namespace BriveTra.Tests
         public void AnEmptyLatitudeShowsTheWarning()
         {
             Decimal("", "4");
-            Get<TextBox>("txtSatLong").Text = "68";
 
             Assert.Contains("Please enter valid latitude/longitude information", TestApp.CloseMessageBox(() => TestApp.Click(screen, "btCalculate_Click")));
             Assert.Equal("", Get<Label>("lblAzimuth").Text);
