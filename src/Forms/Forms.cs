@@ -160,8 +160,8 @@ namespace SATAlignTool.Services
             // Next is added before Prev.
             var buttons = new List<Controls.CustomDialogButton>()
             {
-                new Controls.CustomDialogButton("Next", enable: true, eType: Controls.CustomDialogButton.eClickType.Next, sReturnResult: "NEXT", clickHandler: null, ButtonColor: Color.RoyalBlue, ButtonTextColor: Color.White),
-                new Controls.CustomDialogButton("Prev", enable: true, eType: Controls.CustomDialogButton.eClickType.Prev, sReturnResult: "PREV", clickHandler: null, ButtonColor: Color.RoyalBlue, ButtonTextColor: Color.White),
+                new Controls.CustomDialogButton("Next", enable: true, eType: Controls.CustomDialogButton.eClickType.Next, sReturnResult: "NEXT", clickHandler: yesClickHandler, ButtonColor: Color.RoyalBlue, ButtonTextColor: Color.White),
+                new Controls.CustomDialogButton("Prev", enable: true, eType: Controls.CustomDialogButton.eClickType.Prev, sReturnResult: "PREV", clickHandler: noClickHandler, ButtonColor: Color.RoyalBlue, ButtonTextColor: Color.White),
             };
             return new Controls.frmCustomDialog(title, message, buttons);
         }
@@ -214,7 +214,8 @@ namespace SATAlignTool.Services
             }
 
             //set location of the dialog
-            ctl.Location = new Point(nXPosition, nYPosition);
+            ctl.StartPosition = FormStartPosition.Manual;
+            ctl.Location = frm.PointToScreen(new Point(nXPosition, nYPosition));
             return ctl.ShowDialog();
         }
 

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -52,24 +54,44 @@ namespace BriveTra.Tests
         }
 
         [Fact]
-        public void AClickOnADialogButtonReportsItAndClosesTheDialog()
+        public void ADialogShowsBesideItsControlAndReportsAClickOnAButton()
         {
-            CustomDialogButton.eClickType? clicked = null;
+            var clicked = new List<CustomDialogButton.eClickType>();
             var service = new CustomDialogService();
-            var dialog = service.GetYesNoDialog("Start virtual tour?", "Proceed?", e => clicked = e.ClickType);
+            var form = new Form { StartPosition = FormStartPosition.Manual, Location = new Point(300, 150), Size = new Size(800, 600) };
+            var button = new Button { Location = new Point(40, 30), Width = 80 };
+            form.Controls.Add(button);
+            form.Show();
+            var shownAt = Point.Empty;
+            var shownButtons = 0;
+            var dialog = service.GetYesNoDialog("Start virtual tour?", "Proceed?", e => clicked.Add(e.ClickType));
+            ClickWhenShown(dialog, () => { shownAt = dialog.Location; shownButtons = dialog.pnlButtons.Controls.Count; });
+            service.ShowDialog(dialog, form, button);
+
+            Assert.Equal(2, shownButtons);
+            Assert.Equal(button.PointToScreen(new Point(button.Width + 20, 0)), shownAt);
+            Assert.False(dialog.Visible);
+
+            var tour = service.GetPrevNextDialog("Tour", "Step 1", e => clicked.Add(e.ClickType));
+            ClickWhenShown(tour, () => { });
+            service.ShowDialog(tour, form);
+            Assert.Equal(new[] { CustomDialogButton.eClickType.Yes, CustomDialogButton.eClickType.Next }, clicked.ToArray());
+            form.Close();
+        }
+
+        /// <summary>
+        /// Once the dialog shows, runs the check and clicks its first button.
+        /// </summary>
+        private static void ClickWhenShown(frmCustomDialog dialog, Action check)
+        {
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 timer.Stop();
-                Assert.Equal(2, dialog.pnlButtons.Controls.Count);
+                check();
                 dialog.Buttons[0].PerformClick();
             };
             timer.Start();
-
-            service.ShowDialog(dialog, main);
-
-            Assert.Equal(CustomDialogButton.eClickType.Yes, clicked);
-            Assert.False(dialog.Visible);
         }
     }
 }
