@@ -40,7 +40,7 @@ namespace BriveTra.Tests
             TestApp.UseMessageLoop();
             TestApp.Get<CheckBox>(screen, "chkDemoMode").Checked = true;
             var curve = pane.CurveList[0];
-            Assert.True(TestApp.Pump(5000, () => curve.Points.Count > 50));
+            Assert.True(TestApp.Pump(TestApp.WAIT_MS, () => curve.Points.Count > 50));
             var last = curve.Points[curve.Points.Count - 1].Y;
             Assert.NotEqual(0, last);
             Assert.Equal(Math.Round(last, 2) + " dB", ((TextObj)pane.GraphObjList[0]).Text);

@@ -112,7 +112,7 @@ namespace BriveTra.Tests
                 TestApp.Click(Screen, "btLaunch_Click");
                 var button = TestApp.Get<VistaButton>(Screen, "btLaunch");
                 Assert.Equal("Stop", button.ButtonText);
-                Assert.True(TestApp.Pump(5000, () => TestApp.Get<Label>(Screen, "lblLevel").Text == reading + " dB"));
+                Assert.True(TestApp.Pump(TestApp.WAIT_MS, () => TestApp.Get<Label>(Screen, "lblLevel").Text == reading + " dB"));
                 Assert.Equal((float)reading, gauge.Value);
                 Assert.Equal("Very good : well aimed", TestApp.Get<Label>(Screen, "lblStateLevel").Text);
                 Assert.Equal("Max hold : " + reading + " dB", TestApp.Get<Label>(Screen, "lblBestValueLevel").Text);
@@ -134,7 +134,7 @@ namespace BriveTra.Tests
 
             Assert.Equal(0, TestApp.Get<ComboBox>(Screen, "cbAntennaSize").SelectedIndex);
             Assert.True(Screen.isCheckingLevel);
-            Assert.True(TestApp.Pump(5000, () => TestApp.Get<Label>(Screen, "lblLevel").Text != "0 dB"));
+            Assert.True(TestApp.Pump(TestApp.WAIT_MS, () => TestApp.Get<Label>(Screen, "lblLevel").Text != "0 dB"));
 
             TestApp.Click(Screen, "btnReset_Click");
             TestApp.Click(Screen, "btLaunch_Click");

@@ -35,7 +35,7 @@ namespace BriveTra.Tests
             var main = TestApp.Start(appData);
             try
             {
-                Assert.True(TestApp.Pump(10000, () => Synchronized(main)));
+                Assert.True(TestApp.Pump(TestApp.WAIT_MS, () => Synchronized(main)));
                 var levels = ServiceUtil.levelService.GetLevels();
                 Assert.Equal(new[] { "Accra", "Kumasi" }, levels.Select(l => l.City));
                 Assert.Equal(12.5, levels[1].LevelOutboundOptimal);
@@ -56,7 +56,7 @@ namespace BriveTra.Tests
             main = TestApp.Start(appData);
             try
             {
-                Assert.True(TestApp.Pump(10000, () => Synchronized(main)));
+                Assert.True(TestApp.Pump(TestApp.WAIT_MS, () => Synchronized(main)));
                 Assert.Equal(2, ServiceUtil.levelService.GetLevels().Count);
                 Assert.True(TestApp.Get<ToolStripStatusLabel>(main, "tsslDownloadLink").Visible);
             }

@@ -22,6 +22,13 @@ namespace BriveTra.Tests
     {
         private const BindingFlags ALL = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 
+        /// <summary>
+        /// How long a test waits on a worker, a timer or the log: ample for a slow, cold or
+        /// two-core machine. Pump returns as soon as its condition holds, so a passing run takes
+        /// no longer.
+        /// </summary>
+        public const int WAIT_MS = 30000;
+
         public static string NewFolder()
         {
             var path = Path.Combine(Path.GetTempPath(), "satalign-" + Guid.NewGuid().ToString("N"));
