@@ -32,9 +32,11 @@ namespace BriveTra.Tests
             });
             var appData = TestApp.NewFolder();
             var server = TestApp.StartStandIn("WebService.exe", "5081 \"" + csv + "\" 9.9.9.9");
-            var main = TestApp.Start(appData);
+            frmMain main = null;
             try
             {
+                // Started inside the try, so a start that throws still stops the server.
+                main = TestApp.Start(appData);
                 Assert.True(TestApp.Pump(TestApp.WAIT_MS, () => Synchronized(main)));
                 var levels = ServiceUtil.levelService.GetLevels();
                 Assert.Equal(new[] { "Accra", "Kumasi" }, levels.Select(l => l.City));
@@ -48,7 +50,7 @@ namespace BriveTra.Tests
             }
             finally
             {
-                main.Close();
+                main?.Close();
                 TestApp.Stop(server);
             }
 
