@@ -21,7 +21,7 @@ namespace SATAlignTool.Forms
         #region variables
         private double average = int.MinValue;
         private double maximum = int.MinValue;
-        private double minimum = int.MinValue;
+        private double minimum = int.MaxValue;
 
         /// <summary>
         /// MAXPOINTS caps the points kept on the curve; NBRCHECK is the most samples averaged into
@@ -411,6 +411,10 @@ namespace SATAlignTool.Forms
         {
             //set valeurs á  0 en attendant que les données de polling se mettent á  jour
             GraphLevel.GraphPane.CurveList[0].Clear();
+
+            // addPoint measures PollDurationInMins from this moment, so the seeding below cannot
+            // reach the limit of an earlier run.
+            dateStartPolling = DateTime.Now;
             // Seeds 50 zero points one second apart, ending now, so the time axis already spans
             // some time before the first averaged reading arrives, which can take a whole poll
             // period. The seeding happens even when the checks below then refuse to start.
@@ -770,7 +774,7 @@ namespace SATAlignTool.Forms
             // removed before each add, so it holds at most MAXPOINTS + 1.
             if (GraphLevel.GraphPane.CurveList[0].Points.Count > MAXPOINTS)
             {
-                average = (average - GraphLevel.GraphPane.CurveList[0].Points[0].Y + value) / 200;
+                average = ((average * GraphLevel.GraphPane.CurveList[0].Points.Count) - GraphLevel.GraphPane.CurveList[0].Points[0].Y + value) / GraphLevel.GraphPane.CurveList[0].Points.Count;
                 GraphLevel.GraphPane.CurveList[0].RemovePoint(0);
                 GraphLevel.GraphPane.CurveList[0].AddPoint(new XDate(date), value);
             }
