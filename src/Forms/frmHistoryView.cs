@@ -484,14 +484,15 @@ namespace SATAlignTool.Forms
 
                 isCheckingLevel = true;
 
-                // addPoint measures PollDurationInMins from this moment.
-                dateStartPolling = DateTime.Now;
-
+                // A worker still ending the last run is started again by its RunWorkerCompleted.
                 if (backgroundWorkerEngine.IsBusy)
                 {
                     backgroundWorkerEngine.CancelAsync();
                 }
-                backgroundWorkerEngine.RunWorkerAsync();
+                else
+                {
+                    backgroundWorkerEngine.RunWorkerAsync();
+                }
 
                 string txtChange = ServiceUtil.resourceService.GetResourceValue("BUTTON_STOP", ServiceUtil.ApplicationSettings.Language, "Stop");
                 btLaunch.ButtonText = txtChange;
@@ -537,6 +538,10 @@ namespace SATAlignTool.Forms
                 if (e.Error != null)
                 {
                     log.LogException(new Exception("err in sound runworker completed", e.Error));
+                }
+                if (hasSound && !IsDisposed)
+                {
+                    backgroundWorkerSound.RunWorkerAsync();
                 }
             }
             catch (Exception exc)
@@ -633,11 +638,12 @@ namespace SATAlignTool.Forms
         {
             hasSound = true;
             backgroundWorkerSound.CancelAsync();
-            if (backgroundWorkerSound.IsBusy)
+            // A worker still ending its last beep or pause is started again by its
+            // RunWorkerCompleted.
+            if (!backgroundWorkerSound.IsBusy)
             {
-                backgroundWorkerEngine.CancelAsync();
+                backgroundWorkerSound.RunWorkerAsync();
             }
-            backgroundWorkerSound.RunWorkerAsync();
 
             string txtChange = ServiceUtil.resourceService.GetResourceValue("BUTTON_MUTE", ServiceUtil.ApplicationSettings.Language, "Mute");
             btSound.ButtonText = txtChange;
@@ -845,6 +851,10 @@ namespace SATAlignTool.Forms
 
         private void backgroundWorkerEngine_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (isCheckingLevel && !IsDisposed)
+            {
+                backgroundWorkerEngine.RunWorkerAsync();
+            }
         }
 
         private void pbReset_Click(object sender, EventArgs e)

@@ -331,12 +331,15 @@ namespace SATAlignTool.Forms
             this.isCheckingLevel = true;
             this.dateStartPolling = DateTime.Now;
 
+            // A worker still ending the last run is started again by its RunWorkerCompleted.
             if (backgroundWorkerEngine.IsBusy)
             {
                 backgroundWorkerEngine.CancelAsync();
             }
-
-            backgroundWorkerEngine.RunWorkerAsync();
+            else
+            {
+                backgroundWorkerEngine.RunWorkerAsync();
+            }
 
             string buttonText = ServiceUtil.resourceService.GetResourceValue("BUTTON_STOP", ServiceUtil.ApplicationSettings.Language, "Stop");
             this.btLaunch.ButtonText = buttonText;
@@ -388,6 +391,10 @@ namespace SATAlignTool.Forms
                 if (e.Error != null)
                 {
                     log.LogException(e.Error);
+                }
+                if (this.hasSound && !this.IsDisposed)
+                {
+                    backgroundWorkerSound.RunWorkerAsync();
                 }
             }
             catch (Exception ex)
@@ -498,12 +505,15 @@ namespace SATAlignTool.Forms
         {
             this.hasSound = true;
 
+            // A worker still ending its last tone is started again by its RunWorkerCompleted.
             if (backgroundWorkerSound.IsBusy)
             {
                 backgroundWorkerSound.CancelAsync();
             }
-
-            backgroundWorkerSound.RunWorkerAsync();
+            else
+            {
+                backgroundWorkerSound.RunWorkerAsync();
+            }
 
             string buttonText = ServiceUtil.resourceService.GetResourceValue("BUTTON_MUTE", ServiceUtil.ApplicationSettings.Language, "Mute");
             this.btSound.ButtonText = buttonText;
@@ -543,6 +553,10 @@ namespace SATAlignTool.Forms
                 if (e.Error != null)
                 {
                     log.LogException(e.Error);
+                }
+                if (this.isCheckingLevel && !this.IsDisposed)
+                {
+                    backgroundWorkerEngine.RunWorkerAsync();
                 }
             }
             catch (Exception ex)

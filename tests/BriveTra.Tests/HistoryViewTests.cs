@@ -45,6 +45,25 @@ namespace BriveTra.Tests
             Assert.NotEqual(0, last);
             Assert.Equal(Math.Round(last, 2) + " dB", ((TextObj)pane.GraphObjList[0]).Text);
 
+            // Sound on, mute and on again while its worker still ends its tone: the sound starts
+            // again and polling goes on.
+            foreach (var name in new[] { "btSound_Click", "btSound_Click", "btSound_Click" })
+            {
+                TestApp.Click(screen, name);
+            }
+            Assert.False(screen.backgroundWorkerEngine.CancellationPending);
+            Assert.True(TestApp.Pump(TestApp.WAIT_MS, () => screen.backgroundWorkerSound.IsBusy && !screen.backgroundWorkerSound.CancellationPending));
+
+            // Stop and Start again while the engine still waits on a modem that does not answer:
+            // it starts again once that reading ends.
+            TestApp.Get<TextBox>(screen, "txtModemIP").Text = "127.0.0.1";
+            TestApp.Get<CheckBox>(screen, "chkDemoMode").Checked = false;
+            TestApp.Pump(500);
+            TestApp.Click(screen, "btLaunch_Click");
+            TestApp.Click(screen, "btLaunch_Click");
+            var engine = screen.backgroundWorkerEngine;
+            Assert.True(TestApp.Pump(TestApp.WAIT_MS, () => engine.IsBusy && !engine.CancellationPending));
+
             TestApp.Click(screen, "btLaunch_Click");
             TestApp.Click(screen, "btnReset_Click");
             Assert.Equal(0, pane.CurveList[0].Points.Count);

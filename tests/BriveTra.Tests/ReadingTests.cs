@@ -136,6 +136,17 @@ namespace BriveTra.Tests
             Assert.True(Screen.isCheckingLevel);
             Assert.True(TestApp.Pump(TestApp.WAIT_MS, () => TestApp.Get<Label>(Screen, "lblLevel").Text != "0 dB"));
 
+            // Sound on, mute and on again while its worker still ends its tone, then Stop and Start
+            // again while the engine still ends: each starts again.
+            foreach (var name in new[] { "btSound_Click", "btSound_Click", "btSound_Click" })
+            {
+                TestApp.Click(Screen, name);
+            }
+            Assert.True(TestApp.Pump(TestApp.WAIT_MS, () => Screen.backgroundWorkerSound.IsBusy && !Screen.backgroundWorkerSound.CancellationPending));
+            TestApp.Click(Screen, "btLaunch_Click");
+            TestApp.Click(Screen, "btLaunch_Click");
+            Assert.True(TestApp.Pump(TestApp.WAIT_MS, () => Screen.backgroundWorkerEngine.IsBusy && !Screen.backgroundWorkerEngine.CancellationPending));
+
             TestApp.Click(Screen, "btnReset_Click");
             TestApp.Click(Screen, "btLaunch_Click");
             Assert.Equal(0, TestApp.Get<AGauge>(Screen, "aGauge1").Value);
