@@ -699,10 +699,11 @@ namespace SATAlignTool.Forms
                 {
                     DateTime thisCheckStartDate = System.DateTime.Now;
 
-                    // A new params object is built for every sample, so a changed modem address or
-                    // demo mode state takes effect at the next reading. The request uses SNMP v2c.
-                    ModemReadingParams mrParams = new ModemReadingParams(
-                        txtModemIP.Text.Trim(), VersionCode.V2, "1.3.6.1.4.1.7352.3.5.9.2.88.1.0", false, chkDemoMode.Checked);
+                    // A new params object is built for every sample, on the UI thread that owns the
+                    // controls, so a changed modem address or demo mode state takes effect at the
+                    // next reading. The request uses SNMP v2c.
+                    ModemReadingParams mrParams = (ModemReadingParams)Invoke(new Func<ModemReadingParams>(() => new ModemReadingParams(
+                        txtModemIP.Text.Trim(), VersionCode.V2, "1.3.6.1.4.1.7352.3.5.9.2.88.1.0", false, chkDemoMode.Checked)));
 
                     readingLevel = modemService.getLevelValue(mrParams);
 

@@ -582,9 +582,10 @@ namespace SATAlignTool.Forms
                 {
                     DateTime tmpTime = DateTime.Now;
 
-                    // Built anew for each reading, so the IP text and the demo-mode box are read
-                    // at that moment and a change applies to the next reading.
-                    ModemReadingParams readingParams = new ModemReadingParams(txtModemIP.Text.Trim(), Lextm.SharpSnmpLib.VersionCode.V2, "1.3.6.1.4.1.7352.3.5.9.2.88.1.0", false, this.chkDemoMode.Checked);
+                    // Built anew for each reading on the UI thread that owns the controls, so the
+                    // IP text and the demo-mode box are read at that moment and a change applies to
+                    // the next reading.
+                    ModemReadingParams readingParams = (ModemReadingParams)this.Invoke(new Func<ModemReadingParams>(() => new ModemReadingParams(txtModemIP.Text.Trim(), Lextm.SharpSnmpLib.VersionCode.V2, "1.3.6.1.4.1.7352.3.5.9.2.88.1.0", false, this.chkDemoMode.Checked)));
                     currentLevel = modemService.getLevelValue(readingParams);
 
                     // A reading of -1 is neither counted nor averaged.
