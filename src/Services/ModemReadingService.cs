@@ -207,8 +207,8 @@ namespace SATAlignTool.Services
         }
 
         /// <summary>
-        /// Returns 0 when the demo list is empty, when the modem gives no answer, or when the first
-        /// value is not numeric.
+        /// Returns 0 when the demo list is empty or when the first value is not numeric, and -1,
+        /// which the polling engines neither count nor average, when the modem gives no answer.
         /// </summary>
         public double getLevelValue(ModemReadingParams param)
         {
@@ -234,6 +234,10 @@ namespace SATAlignTool.Services
             else
             {
                 var vlst = getVariables(param);
+                if (vlst == null)
+                {
+                    return -1;
+                }
 
                 // Only the first returned variable is used.
                 if (vlst != null && vlst.Count > 0 && Util.CommonUtil.IsNumeric(vlst[0].Data.ToString()))

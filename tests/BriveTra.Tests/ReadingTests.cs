@@ -70,9 +70,9 @@ namespace BriveTra.Tests
         }
 
         [Fact]
-        public void NoModemReadsZero()
+        public void NoModemAnswerReadsMinusOne()
         {
-            Assert.Equal(0, ServiceUtil.modemService.getLevelValue(Params(LEVEL_OID)));
+            Assert.Equal(-1, ServiceUtil.modemService.getLevelValue(Params(LEVEL_OID)));
         }
 
         [Fact]
