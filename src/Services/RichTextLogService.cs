@@ -1,5 +1,6 @@
 using SATAlignTool.Contracts;
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Text;
@@ -45,6 +46,21 @@ namespace SATAlignTool.Services
             worker.WorkerSupportsCancellation = true;
             worker.DoWork += Worker_DoWork;
             worker.ProgressChanged += progressHandler;
+            worker.RunWorkerCompleted += Worker_RunWorkerCompleted;
+        }
+
+        /// <summary>
+        /// Starts the worker on the oldest entry that came while it was busy.
+        /// </summary>
+        private void Worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            lock (pending)
+            {
+                if (pending.Count > 0 && !worker.IsBusy)
+                {
+                    worker.RunWorkerAsync(pending.Dequeue());
+                }
+            }
         }
 
         private void Worker_DoWork(object sender, DoWorkEventArgs e)
@@ -118,6 +134,7 @@ namespace SATAlignTool.Services
         public eLogLevel LogLevel { get; set; } = eLogLevel.Info;
 
         private BackgroundWorker worker;
+        private readonly Queue<LogWorkerInputArgument> pending = new Queue<LogWorkerInputArgument>();
 
         /// <summary>
         /// Writes a header line, then each message down the InnerException chain, outermost first.
@@ -189,10 +206,16 @@ namespace SATAlignTool.Services
         {
             try
             {
-                // BackgroundWorker runs one job at a time. A call made while an earlier entry is
-                // still being formatted throws InvalidOperationException, which is caught below,
-                // and that entry is not shown.
-                worker.RunWorkerAsync(new LogWorkerInputArgument(sMsg, info));
+                // BackgroundWorker runs one job at a time, so an entry that comes while an earlier
+                // one is still being formatted waits in the queue, and entries keep their order.
+                lock (pending)
+                {
+                    pending.Enqueue(new LogWorkerInputArgument(sMsg, info));
+                    if (!worker.IsBusy)
+                    {
+                        worker.RunWorkerAsync(pending.Dequeue());
+                    }
+                }
             }
             catch (Exception)
             {

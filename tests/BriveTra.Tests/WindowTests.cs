@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -74,12 +73,11 @@ namespace BriveTra.Tests
             var log = TestApp.Get<RichTextBox>(main, "rtbLog");
             Assert.False(panel.Visible);
 
-            // The service drops an entry that comes while its worker still formats the one before,
-            // so the test logs once the worker is idle.
-            var worker = TestApp.Get<BackgroundWorker>(ServiceUtil.log, "worker");
-            Assert.True(TestApp.Pump(TestApp.WAIT_MS, () => !worker.IsBusy));
+            // Two entries in quick succession: the second comes while the first is still formatted.
             ServiceUtil.log.LogException(new Exception("outer", new Exception("modem gone")));
-            Assert.True(TestApp.Pump(TestApp.WAIT_MS, () => log.Text.Contains("modem gone")));
+            ServiceUtil.log.LogWarning("modem slow");
+            Assert.True(TestApp.Pump(TestApp.WAIT_MS, () => log.Text.Contains("modem slow")));
+            Assert.Contains("modem gone", log.Text);
             Assert.True(panel.Visible);
             Assert.Contains("DANGER: ", log.Text);
             log.Select(log.Text.IndexOf("modem gone"), 4);
