@@ -27,8 +27,8 @@ namespace SATAlignTool.Services
         }
 
         /// <summary>
-        /// The field is set only after Open succeeds, so a failed open leaves conn null and the
-        /// next call tries again.
+        /// The field is set only after Open succeeds, so a failed open disposes the new connection,
+        /// leaves conn null and the next call tries again.
         /// </summary>
         public void OpenConnection()
         {
@@ -40,6 +40,7 @@ namespace SATAlignTool.Services
             }
             catch (Exception ex)
             {
+                conn.Dispose();
                 throw new Exception("Error in CreateConn", ex);
             }
         }
@@ -106,7 +107,7 @@ namespace SATAlignTool.Services
                 totalExecutionTime += sw.ElapsedMilliseconds;
                 dbMetric.OpenConnectionTime = sw.ElapsedMilliseconds;
 
-                var cmd = new SQLiteCommand(conn);
+                using var cmd = new SQLiteCommand(conn);
                 SaveDbCommandStatus commandStatus;
                 foreach (var item in commands)
                 {
@@ -205,7 +206,7 @@ namespace SATAlignTool.Services
                 {
                     this.OpenConnection();
                 }
-                SQLiteDataAdapter adp = new SQLiteDataAdapter(SQL, conn);
+                using SQLiteDataAdapter adp = new SQLiteDataAdapter(SQL, conn);
                 adp.Fill(ds);
             }
             catch (Exception ex)
@@ -232,7 +233,7 @@ namespace SATAlignTool.Services
                 // Doubling embedded double quotes keeps the name one quoted identifier, e.g. a"b
                 // becomes "a""b". Every row is deleted but the table itself stays.
                 string SQL = "DELETE FROM \"" + sTableName.Replace("\"", "\"\"") + "\"";
-                SQLiteCommand cmd = new SQLiteCommand(conn);
+                using SQLiteCommand cmd = new SQLiteCommand(conn);
                 cmd.Parameters.Clear();
                 cmd.CommandText = SQL;
                 cmd.ExecuteNonQuery();
