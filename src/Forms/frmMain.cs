@@ -581,8 +581,9 @@ namespace SATAlignTool.Forms
                 if (dt.Rows.Count > 0)
                 {
                     // The value must be in the round-trip "O" format written below from
-                    // DateTime.UtcNow; any other text throws and the run ends in the catch.
-                    var lastSynced = DateTime.ParseExact(dt.Rows[0][0].ToString(), "O", System.Globalization.CultureInfo.InvariantCulture);
+                    // DateTime.UtcNow, and is read back as UTC; any other text throws and the run
+                    // ends in the catch.
+                    var lastSynced = DateTime.ParseExact(dt.Rows[0][0].ToString(), "O", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.RoundtripKind);
                     // For example, a sync 6.5 days ago skips the download, and one 7.2 days ago
                     // fetches again.
                     if ((DateTime.UtcNow-lastSynced).TotalDays<7)
@@ -593,8 +594,8 @@ namespace SATAlignTool.Forms
                 }
                 if (bCheckIfSynchroNeeded)
                 {
-                    var httpClient = new HttpClient();
-                    var response = httpClient.GetAsync($"{ConfigurationManager.AppSettings["WebApiBasicUrl"]}/api/Synchronize/GetLevelInfo").Result;
+                    using var httpClient = new HttpClient();
+                    using var response = httpClient.GetAsync($"{ConfigurationManager.AppSettings["WebApiBasicUrl"]}/api/Synchronize/GetLevelInfo").Result;
                     response.EnsureSuccessStatusCode();
                     var content = response.Content.ReadAsStringAsync().Result;
                     var levelData = Newtonsoft.Json.JsonConvert.DeserializeObject<List<DbLevels>>(content);
@@ -611,12 +612,12 @@ namespace SATAlignTool.Forms
                     sql = new StringBuilder();
                     // One multi-row insert, e.g. two rows give "VALUES ('A', ...), ('B', ...)".
                     // Text columns are quoted and escaped; the numeric ones are written as they
-                    // are.
+                    // are, with a dot whatever the machine's locale.
                     sql.AppendLine("Insert into levelinfo(SATELLITE,COUNTRY,CITY,ANTENNASIZE,LVL_OUTBOUND_OPTIMAL,LVL_OUTBOUND_COMM,LVL_OUTBOUND_ACPT,LVL_INBOUND_OPTIMAL,LVL_INBOUND_COMM,LVL_INBOUND_ACPT) VALUES ");
                     var data = new List<string>();
                     foreach (var row in levelData)
                     {
-                        data.Add($@"('{fnEscapeSqlText(row.SATELLITE)}', '{fnEscapeSqlText(row.COUNTRY)}', '{fnEscapeSqlText(row.CITY)}', {row.ANTENNASIZE}, {row.LVL_OUTBOUND_OPTIMAL}, {row.LVL_OUTBOUND_COMM}, {row.LVL_OUTBOUND_ACPT}, {row.LVL_INBOUND_OPTIMAL}, {row.LVL_INBOUND_COMM}, {row.LVL_INBOUND_ACPT})");
+                        data.Add(FormattableString.Invariant($@"('{fnEscapeSqlText(row.SATELLITE)}', '{fnEscapeSqlText(row.COUNTRY)}', '{fnEscapeSqlText(row.CITY)}', {row.ANTENNASIZE}, {row.LVL_OUTBOUND_OPTIMAL}, {row.LVL_OUTBOUND_COMM}, {row.LVL_OUTBOUND_ACPT}, {row.LVL_INBOUND_OPTIMAL}, {row.LVL_INBOUND_COMM}, {row.LVL_INBOUND_ACPT})"));
                     }
                     sql.AppendLine(string.Join(",", data));
                     sql.AppendLine(";");
@@ -745,8 +746,8 @@ namespace SATAlignTool.Forms
         }
 
         /// <summary>
-        /// A stored NewVersionAvailable row shows the link without contacting the server. Otherwise
-        /// the server is asked at most once every 4 days.
+        /// A NewVersionAvailable row stored by this version shows the link without contacting the
+        /// server. Otherwise the server is asked at most once every 4 days.
         /// </summary>
         private void SynchronizeVersionWorker_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -755,6 +756,13 @@ namespace SATAlignTool.Forms
                 var sql = new StringBuilder();
                 sql.AppendLine($@"SELECT SettingsValue FROM Settings WHERE SettingsName='NewVersionAvailable';");
                 var dt = dbService.GetDataInDataTable(sql.ToString());
+                // The row holds the version that saw the news; another version, once installed,
+                // drops it and is checked again.
+                if (dt.Rows.Count > 0 && dt.Rows[0][0].ToString() != ServiceUtil.ApplicationSettings.AppVersion)
+                {
+                    dbService.SaveData(new SaveDbCommand() { SQL = "delete from Settings where SettingsName='NewVersionAvailable'" });
+                    dt.Rows.Clear();
+                }
                 if(dt.Rows.Count == 0)
                 {
                     //as long as no one else update the settings table that there
@@ -768,7 +776,7 @@ namespace SATAlignTool.Forms
                     dt = dbService.GetDataInDataTable(sql.ToString());
                     if (dt.Rows.Count > 0)
                     {
-                        var lastSynced = DateTime.ParseExact(dt.Rows[0][0].ToString(), "O", System.Globalization.CultureInfo.InvariantCulture);
+                        var lastSynced = DateTime.ParseExact(dt.Rows[0][0].ToString(), "O", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.RoundtripKind);
                         // For example, a check 3 days ago is skipped and reported as done, without
                         // showing the link.
                         if ((DateTime.UtcNow - lastSynced).TotalDays < 4)
@@ -779,8 +787,8 @@ namespace SATAlignTool.Forms
                     }
                     if (bCheckIfSynchroNeeded)
                     {
-                        var httpClient = new HttpClient();
-                        var response = httpClient.GetAsync($"{ConfigurationManager.AppSettings["WebApiBasicUrl"]}/api/Synchronize/GetSoftwareVersion").Result;
+                        using var httpClient = new HttpClient();
+                        using var response = httpClient.GetAsync($"{ConfigurationManager.AppSettings["WebApiBasicUrl"]}/api/Synchronize/GetSoftwareVersion").Result;
                         response.EnsureSuccessStatusCode();
                         var content = response.Content.ReadAsStringAsync().Result;
                         var webHostVersion = Newtonsoft.Json.JsonConvert.DeserializeObject<String>(content);
@@ -790,11 +798,12 @@ namespace SATAlignTool.Forms
                         {
                             sql = new StringBuilder();
                             sql.AppendLine("insert into Settings(SettingsName, SettingsValue)");
-                            // Once stored, this row makes every later run show the link without
-                            // asking the server.
-                            sql.AppendLine($"values('NewVersionAvailable', '1')");
+                            // Once stored, this row makes every later run of this version show the
+                            // link without asking the server.
+                            sql.AppendLine($"values('NewVersionAvailable', @version)");
                             var initialCommand = new SaveDbCommand();
                             initialCommand.SQL = sql.ToString();
+                            initialCommand.Parameters.Add("@version", new DbParam() { ParamValue = ServiceUtil.ApplicationSettings.AppVersion, ParamType = eDbParamType.String });
                             dbService.SaveData(initialCommand);
 
                             SynchronizeVersionWorker.ReportProgress(100,

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -33,6 +34,8 @@ namespace BriveTra.Tests
             var appData = TestApp.NewFolder();
             var server = TestApp.StartStandIn("WebService.exe", "5081 \"" + csv + "\" 9.9.9.9");
             frmMain main = null;
+            // The workers run on a machine whose locale writes decimals with a comma.
+            CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("fr-FR");
             try
             {
                 // Started inside the try, so a start that throws still stops the server.
@@ -45,11 +48,12 @@ namespace BriveTra.Tests
                 Assert.Equal(new object[] { "Synced Sat" }, TestApp.Get<ComboBox>(screen, "cbSatellite").Items.Cast<object>());
                 Assert.NotNull(Setting("LastSynchedLevelInfo"));
                 Assert.NotNull(Setting("LastSynchedVersionInfo"));
-                Assert.Equal("1", Setting("NewVersionAvailable"));
+                Assert.Equal(ServiceUtil.ApplicationSettings.AppVersion, Setting("NewVersionAvailable"));
                 Assert.True(TestApp.Get<ToolStripStatusLabel>(main, "tsslDownloadLink").Visible);
             }
             finally
             {
+                CultureInfo.DefaultThreadCurrentCulture = null;
                 main?.Close();
                 TestApp.Stop(server);
             }
@@ -61,6 +65,20 @@ namespace BriveTra.Tests
                 Assert.True(TestApp.Pump(TestApp.WAIT_MS, () => Synchronized(main)));
                 Assert.Equal(2, ServiceUtil.levelService.GetLevels().Count);
                 Assert.True(TestApp.Get<ToolStripStatusLabel>(main, "tsslDownloadLink").Visible);
+            }
+            finally
+            {
+                main.Close();
+            }
+
+            // Once another version is installed, its start drops the stored news and hides the link.
+            ServiceUtil.dbService.SaveData(new SATAlignTool.Models.SaveDbCommand { SQL = "update Settings set SettingsValue = '0.9.0.0' where SettingsName = 'NewVersionAvailable'" });
+            main = TestApp.Start(appData);
+            try
+            {
+                Assert.True(TestApp.Pump(TestApp.WAIT_MS, () => Synchronized(main)));
+                Assert.Null(Setting("NewVersionAvailable"));
+                Assert.False(TestApp.Get<ToolStripStatusLabel>(main, "tsslDownloadLink").Visible);
             }
             finally
             {
