@@ -213,12 +213,12 @@ namespace SATAlignTool.Forms
                 if (cbMode.SelectedIndex == 1)
                 {
                     List<string> inputs = new List<string>();
-                    inputs.Add(txtLatDeg.Text);
-                    inputs.Add(txtLatMin.Text);
-                    inputs.Add(txtLatSec.Text);
-                    inputs.Add(txtLngDeg.Text);
-                    inputs.Add(txtLngMin.Text);
-                    inputs.Add(txtLngSec.Text);
+                    inputs.Add(txtLatDeg.Text.Replace(",", "."));
+                    inputs.Add(txtLatMin.Text.Replace(",", "."));
+                    inputs.Add(txtLatSec.Text.Replace(",", "."));
+                    inputs.Add(txtLngDeg.Text.Replace(",", "."));
+                    inputs.Add(txtLngMin.Text.Replace(",", "."));
+                    inputs.Add(txtLngSec.Text.Replace(",", "."));
 
                     foreach (string input in inputs)
                     {
@@ -226,9 +226,9 @@ namespace SATAlignTool.Forms
                             throw new Exception(strError);
 
                         double tmp = double.MinValue;
-                        // Validation parses with the current culture; the values actually used are
-                        // parsed with myFormat below.
-                        if (!double.TryParse(input, out tmp))
+                        // Validation parses with myFormat, as the values actually used are parsed
+                        // below, so a comma typed as the decimal sign reads as the dot it became.
+                        if (!double.TryParse(input, System.Globalization.NumberStyles.Float, myFormat, out tmp))
                             throw new Exception(strError);
 
                         // Only negatives are rejected, because the sign comes from cbLatDir and
@@ -260,7 +260,7 @@ namespace SATAlignTool.Forms
                             throw new Exception(strError);
 
                         double tmp = double.MinValue;
-                        if (!double.TryParse(input, out tmp))
+                        if (!double.TryParse(input, System.Globalization.NumberStyles.Float, myFormat, out tmp))
                         {
                             throw new Exception(strError);
                         }
@@ -546,8 +546,8 @@ namespace SATAlignTool.Forms
                 SizeF sztxtTelgo = gr.MeasureString(string.Format("({0}°,{1}°)", 0, satLng), drawFont4);
                 SizeF sztxtZero = gr.MeasureString(string.Format("(0°,0°)"), drawFont);
 
-                float x_coord = (x_Azure - (sztxtAzure.Width / 2) > width) ? (x_Azure - sztxtAzure.Width) : (x_Azure - (sztxtAzure.Width / 2));
-                float x_coord2 = (x_Telgo - (sztxtTelgo.Width / 2)) > width ? (x_Telgo - sztxtTelgo.Width) : (x_Telgo - (sztxtTelgo.Width / 2));
+                float x_coord = (x_Azure + (sztxtAzure.Width / 2) > width) ? (x_Azure - sztxtAzure.Width) : (x_Azure - (sztxtAzure.Width / 2));
+                float x_coord2 = (x_Telgo + (sztxtTelgo.Width / 2)) > width ? (x_Telgo - sztxtTelgo.Width) : (x_Telgo - (sztxtTelgo.Width / 2));
 
                 // Clamped to 0 so a label above a station near the top edge stays on the image.
                 float y_coord = (y_Azure - ((stnImage.Height / 2) + sztxtAzure.Height)) < 0 ? 0 : (y_Azure - ((stnImage.Height / 2) + sztxtAzure.Height));
@@ -964,7 +964,7 @@ namespace SATAlignTool.Forms
 
                             double longitude = double.MinValue;
 
-                            if (double.TryParse(strLong, out longitude))
+                            if (double.TryParse(strLong, System.Globalization.NumberStyles.Float, myFormat, out longitude))
                             {
                                 longitude = direction.ToLower().Contains("west") ? longitude * -1 : longitude;
                                 // Written with the current culture; checkValue turns a comma back

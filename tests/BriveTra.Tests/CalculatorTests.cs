@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using SATAlignTool.Forms;
@@ -77,24 +78,38 @@ namespace BriveTra.Tests
         }
 
         [Fact]
-        public void DegreesMinutesSecondsGiveTheSameAnglesAsTheirDecimal()
+        public void DegreesMinutesSecondsGiveTheSameAnglesAsTheirDecimalOnACommaLocale()
         {
-            Get<ComboBox>("cbSatellites").SelectedItem = "others";
-            Get<TextBox>("txtSatLong").Text = "68";
-            Decimal("50.51", "4");
-            TestApp.Click(screen, "btCalculate_Click");
-            var fromDecimal = Results();
-
-            Get<ComboBox>("cbMode").SelectedIndex = 1;
-            foreach (var box in new[] { "txtLatDeg:50", "txtLatMin:30", "txtLatSec:36", "txtLngDeg:4", "txtLngMin:0", "txtLngSec:0" })
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("fr-FR");
+            try
             {
-                Get<TextBox>(box.Split(':')[0]).Text = box.Split(':')[1];
-            }
-            Get<ComboBox>("cbLatDir").SelectedIndex = 0;
-            Get<ComboBox>("cbLngDir").SelectedIndex = 0;
-            TestApp.Click(screen, "btCalculate_Click");
+                // The listed positions are written with a dot.
+                Get<ComboBox>("cbSatellites").SelectedItem = "others";
+                Get<ComboBox>("cbSatellites").SelectedItem = "Hispasat 30W-5";
+                Assert.Equal("-30", Get<TextBox>("txtSatLong").Text);
 
-            Assert.Equal(fromDecimal, Results());
+                Get<ComboBox>("cbSatellites").SelectedItem = "others";
+                Get<TextBox>("txtSatLong").Text = "68";
+                Decimal("50,51", "4");
+                Assert.Null(TestApp.CloseMessageBox(() => TestApp.Click(screen, "btCalculate_Click")));
+                var fromDecimal = Results();
+
+                Get<ComboBox>("cbMode").SelectedIndex = 1;
+                foreach (var box in new[] { "txtLatDeg:50", "txtLatMin:30,5", "txtLatSec:6", "txtLngDeg:4", "txtLngMin:0", "txtLngSec:0" })
+                {
+                    Get<TextBox>(box.Split(':')[0]).Text = box.Split(':')[1];
+                }
+                Get<ComboBox>("cbLatDir").SelectedIndex = 0;
+                Get<ComboBox>("cbLngDir").SelectedIndex = 0;
+                Assert.Null(TestApp.CloseMessageBox(() => TestApp.Click(screen, "btCalculate_Click")));
+
+                Assert.Equal(fromDecimal, Results());
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]
