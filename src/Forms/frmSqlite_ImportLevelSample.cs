@@ -154,7 +154,7 @@ namespace SATAlignTool.Forms
             try
             {
                 openFileDialog1 = new OpenFileDialog();
-                openFileDialog1.Filter = "Excel files (*.xlsx)|*.xlsx|All (*.*)|*.*";
+                openFileDialog1.Filter = "CSV files (*.csv)|*.csv|All (*.*)|*.*";
 
                 if (openFileDialog1.ShowDialog() == DialogResult.OK)
                 {
@@ -315,10 +315,11 @@ namespace SATAlignTool.Forms
                         { sb2.Append("("); }
 
                         // Only the first three columns, SATELLITE, COUNTRY and CITY, are quoted as
-                        // text. The numeric columns go in unquoted as the cell's ToString text.
+                        // text. The numeric columns go in unquoted, written with a dot whatever the
+                        // machine's locale.
                         if (c < 3)
                         { sb2.Append("'"); }
-                        string value = dgvFromExcelOrScript.Rows[r].Cells[dgvFromExcelOrScript.Columns[c].Name].Value.ToString();
+                        string value = Convert.ToString(dgvFromExcelOrScript.Rows[r].Cells[dgvFromExcelOrScript.Columns[c].Name].Value, CultureInfo.InvariantCulture);
                         if (value.Contains("'"))
                         {
                             // Doubling single quotes keeps a value such as St John's inside its
@@ -500,7 +501,7 @@ namespace SATAlignTool.Forms
             try
             {
                 openFileDialog1 = new OpenFileDialog();
-                openFileDialog1.Filter = "Excel files (*.xlsx)|*.xlsx|All (*.*)|*.*";
+                openFileDialog1.Filter = "CSV files (*.csv)|*.csv|All (*.*)|*.*";
 
                 if (openFileDialog1.ShowDialog() == DialogResult.OK)
                 {
