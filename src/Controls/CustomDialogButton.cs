@@ -84,7 +84,7 @@ namespace SATAlignTool.Controls
             }
             catch (Exception ex)
             {
-
+                SATAlignTool.Util.ServiceUtil.log?.LogException(ex);
             }
         }
         /// <summary>
