@@ -240,7 +240,7 @@ namespace SATAlignTool.Services
                 }
 
                 // Only the first returned variable is used.
-                if (vlst != null && vlst.Count > 0 && Util.CommonUtil.IsNumeric(vlst[0].Data.ToString()))
+                if (vlst.Count > 0 && Util.CommonUtil.IsNumeric(vlst[0].Data.ToString()))
                 {
                     dValue = double.Parse(vlst[0].Data.ToString());
                 }
