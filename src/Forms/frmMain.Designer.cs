@@ -39,7 +39,7 @@ namespace SATAlignTool.Forms
             this.rtbLog = new System.Windows.Forms.RichTextBox();
             this.btnCloseLog = new System.Windows.Forms.Button();
             this.pnlLog = new System.Windows.Forms.Panel();
-            this.SynchroizeData = new System.ComponentModel.BackgroundWorker();
+            this.SynchronizeDataWorker = new System.ComponentModel.BackgroundWorker();
             this.SynchroTimer = new System.Windows.Forms.Timer(this.components);
             this.SynchronizeVersionWorker = new System.ComponentModel.BackgroundWorker();
             this.menuStrip1.SuspendLayout();
@@ -235,13 +235,13 @@ namespace SATAlignTool.Forms
             this.pnlLog.Size = new System.Drawing.Size(800, 50);
             this.pnlLog.TabIndex = 9;
             // 
-            // SynchroizeData
+            // SynchronizeDataWorker
             // 
-            this.SynchroizeData.WorkerReportsProgress = true;
-            this.SynchroizeData.WorkerSupportsCancellation = true;
-            this.SynchroizeData.DoWork += new System.ComponentModel.DoWorkEventHandler(this.SynchroizeData_DoWork);
-            this.SynchroizeData.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.SynchroizeData_ProgressChanged);
-            this.SynchroizeData.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.SynchroizeData_RunWorkerCompleted);
+            this.SynchronizeDataWorker.WorkerReportsProgress = true;
+            this.SynchronizeDataWorker.WorkerSupportsCancellation = true;
+            this.SynchronizeDataWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.SynchronizeDataWorker_DoWork);
+            this.SynchronizeDataWorker.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.SynchronizeDataWorker_ProgressChanged);
+            this.SynchronizeDataWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.SynchronizeDataWorker_RunWorkerCompleted);
             // 
             // SynchroTimer
             // 
@@ -306,7 +306,7 @@ namespace SATAlignTool.Forms
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel1;
         private System.Windows.Forms.ToolStripStatusLabel tsslVersion;
         private System.Windows.Forms.ToolStripStatusLabel tsslDownloadLink;
-        public System.ComponentModel.BackgroundWorker SynchroizeData;
+        public System.ComponentModel.BackgroundWorker SynchronizeDataWorker;
         private System.Windows.Forms.Timer SynchroTimer;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel2;
         private System.ComponentModel.BackgroundWorker SynchronizeVersionWorker;

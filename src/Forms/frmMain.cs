@@ -58,8 +58,7 @@ namespace SATAlignTool.Forms
                 InitializeDb();
                 #endregion
 
-                Type t = typeof(frmReadingInspect);
-                OpenForm(t);
+                OpenForm(typeof(frmReadingInspect));
             }
             catch (Exception ex)
             {
@@ -74,7 +73,7 @@ namespace SATAlignTool.Forms
             {
                 // These first runs are started from the UI thread, so their ProgressChanged
                 // handlers run on the UI thread and may touch controls.
-                SynchroizeData.RunWorkerAsync();
+                SynchronizeDataWorker.RunWorkerAsync();
                 SynchronizeVersionWorker.RunWorkerAsync();
             }
         }
@@ -247,8 +246,7 @@ namespace SATAlignTool.Forms
         {
             try
             {
-                Type t = typeof(frmSatelliteCalculator);
-                OpenForm(t);
+                OpenForm(typeof(frmSatelliteCalculator));
             }
             catch (Exception ex)
             {
@@ -260,8 +258,7 @@ namespace SATAlignTool.Forms
         {
             try
             {
-                Type t = typeof(frmSqlite_ImportLevelSample);
-                OpenForm(t);
+                OpenForm(typeof(frmSqlite_ImportLevelSample));
             }
             catch (Exception ex)
             {
@@ -308,8 +305,7 @@ namespace SATAlignTool.Forms
         {
             try
             {
-                Type t = typeof(frmReadingInspect);
-                OpenForm(t);
+                OpenForm(typeof(frmReadingInspect));
             }
             catch (Exception ex)
             {
@@ -321,8 +317,7 @@ namespace SATAlignTool.Forms
         {
             try
             {
-                Type t = typeof(frmHistoryView);
-                OpenForm(t);
+                OpenForm(typeof(frmHistoryView));
             }
             catch (Exception ex)
             {
@@ -339,10 +334,9 @@ namespace SATAlignTool.Forms
                 // Name and closed last.
                 foreach (var form in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    var childForm = form as Form;
-                    if (childForm.Name != this.Name)
+                    if (form.Name != this.Name)
                     {
-                        childForm.Close();
+                        form.Close();
                     }
                 }
                 Close();
@@ -357,8 +351,7 @@ namespace SATAlignTool.Forms
         {
             try
             {
-                Type t = typeof(frmSettings);
-                OpenForm(t);
+                OpenForm(typeof(frmSettings));
             }
             catch (Exception ex)
             {
@@ -370,8 +363,7 @@ namespace SATAlignTool.Forms
         {
             try
             {
-                Type t = typeof(frmHelp);
-                OpenForm(t);
+                OpenForm(typeof(frmHelp));
             }
             catch (Exception ex)
             {
@@ -383,8 +375,7 @@ namespace SATAlignTool.Forms
         {
             try
             {
-                Type t = typeof(frmAbout);
-                OpenFormDialog(t);
+                OpenFormDialog(typeof(frmAbout));
             }
             catch (Exception ex)
             {
@@ -413,7 +404,6 @@ namespace SATAlignTool.Forms
         {
             ssTiles.Visible = true;
             ssTiles.Items.Clear();
-            int i = 0;
             foreach (var form in Application.OpenForms)
             {
                 var childForm = form as Form;
@@ -435,7 +425,6 @@ namespace SATAlignTool.Forms
                 {
                     childForm.WindowState = System.Windows.Forms.FormWindowState.Maximized;
                 }
-                ++i;
             }
         }
 
@@ -567,7 +556,7 @@ namespace SATAlignTool.Forms
         /// ago; otherwise levelinfo is replaced with the web data. No progress is reported on
         /// failure, so m_bDataSynchronized stays false and the timer starts this again.
         /// </summary>
-        private void SynchroizeData_DoWork(object sender, DoWorkEventArgs e)
+        private void SynchronizeDataWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             try
             {
@@ -649,7 +638,7 @@ namespace SATAlignTool.Forms
 
                         // bReInitializeService asks the UI thread to rebuild the services so they
                         // use the new levelinfo rows.
-                        SynchroizeData.ReportProgress(100,
+                        SynchronizeDataWorker.ReportProgress(100,
                             new SynchroDataProgress()
                             {
                                 bReInitializeService = true,
@@ -658,7 +647,7 @@ namespace SATAlignTool.Forms
                     }
                 }else
                 {
-                    SynchroizeData.ReportProgress(100,
+                    SynchronizeDataWorker.ReportProgress(100,
                         new SynchroDataProgress()
                         {
                             bReInitializeService = false,
@@ -675,27 +664,26 @@ namespace SATAlignTool.Forms
         /// On reinitialization, every open form that implements ISync is told to refresh. Setting
         /// m_bDataSynchronized stops the timer from starting the data worker again.
         /// </summary>
-        private void SynchroizeData_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        private void SynchronizeDataWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             try
             {
-                var appUpdated = e.UserState as SynchroDataProgress;
-                if (appUpdated != null)
+                var progress = e.UserState as SynchroDataProgress;
+                if (progress != null)
                 {
-                    if (appUpdated.bReInitializeService)
+                    if (progress.bReInitializeService)
                     {
                         this.InitializeServices();
-                        var insideReportForms = Application.OpenForms.Cast<Form>().ToList();
-                        foreach (var frm in insideReportForms)
+                        foreach (var frm in Application.OpenForms.Cast<Form>().ToList())
                         {
-                            var session = frm as ISync;
-                            if (session != null)
+                            var syncForm = frm as ISync;
+                            if (syncForm != null)
                             {
-                                session.RefreshScreenNow();
+                                syncForm.RefreshScreenNow();
                             }
                         }
                     }
-                    if (appUpdated.bDataSynchronized)
+                    if (progress.bDataSynchronized)
                     {
                         m_bDataSynchronized= true;
                     }
@@ -706,7 +694,7 @@ namespace SATAlignTool.Forms
             }
         }
 
-        private void SynchroizeData_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void SynchronizeDataWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             
         }
@@ -721,10 +709,10 @@ namespace SATAlignTool.Forms
             {
                 // Stopped during the tick so it cannot fire again before this tick finishes.
                 SynchroTimer.Stop();
-                if (this.SynchroizeData.IsBusy == false 
+                if (this.SynchronizeDataWorker.IsBusy == false 
                     && m_bDataSynchronized==false)
                 {
-                    this.SynchroizeData.RunWorkerAsync();
+                    this.SynchronizeDataWorker.RunWorkerAsync();
                 }
                 if (this.SynchronizeVersionWorker.IsBusy == false
                     &&  tsslDownloadLink.Visible==false
@@ -874,16 +862,16 @@ namespace SATAlignTool.Forms
         {
             try
             {
-                var fitToWidth = e.UserState as VersionCheckedStatus;
+                var versionStatus = e.UserState as VersionCheckedStatus;
                 // The link is only ever made visible here, never hidden, and a visible link stops
                 // further version checks.
-                if (fitToWidth != null && e.ProgressPercentage == 100)
+                if (versionStatus != null && e.ProgressPercentage == 100)
                 {
-                    if (fitToWidth.bEnableNewVersionAvailableLink)
+                    if (versionStatus.bEnableNewVersionAvailableLink)
                     {
                         tsslDownloadLink.Visible = true;
                     }
-                    if (fitToWidth.bVersionSynchronized)
+                    if (versionStatus.bVersionSynchronized)
                     {
                         m_bVersionSynchronized = true;
                     }
