@@ -71,7 +71,7 @@ namespace SATAlignTool.Forms
         /// A failed open is only shown in a message box, and later button actions still call the
         /// service.
         /// </summary>
-        private void frmMain_Load(object sender, EventArgs e)
+        private void frmSqlite_ImportLevelSample_Load(object sender, EventArgs e)
         {
             try
             {
@@ -111,8 +111,7 @@ namespace SATAlignTool.Forms
         {
             try
             {
-                DataSet ds = new DataSet();
-                ds = service.GetDataInDataSet(rtbScripts.Text);
+                DataSet ds = service.GetDataInDataSet(rtbScripts.Text);
                 dgvFromExcelOrScript.DataSource = ds.Tables[0];
 
                 dgvFromExcelOrScript.Refresh();
@@ -131,8 +130,7 @@ namespace SATAlignTool.Forms
                 // Double quotes in the name are doubled so the name stays a single quoted
                 // identifier.
                 query = "select * from \"" + txtTableName.Text.Replace("\"", "\"\"") + "\"";
-                DataSet ds = new DataSet();
-                ds = service.GetDataInDataSet(query);
+                DataSet ds = service.GetDataInDataSet(query);
                 dgvFromExcelOrScript.DataSource = ds.Tables[0];
                 dgvFromExcelOrScript.Refresh();
             }
@@ -201,7 +199,6 @@ namespace SATAlignTool.Forms
                 {
                     try
                     {
-                        List<Level> levels = new List<Level>();
                         // The split has no quote handling, so a quoted value containing a comma
                         // shifts every later field.
                         string[] temp = inputLine.Split(',');
@@ -229,15 +226,7 @@ namespace SATAlignTool.Forms
                                 dr["LVL_INBOUND_COMM"] = Convert.ToDouble(temp[9 + iStarIndex], culture);
                                 dr["LVL_INBOUND_ACPT"] = Convert.ToDouble(temp[10 + iStarIndex], culture);
 
-                                levels.Add(new Level(temp[1 + iStarIndex], temp[2 + iStarIndex], temp[3 + iStarIndex],
-                                    Convert.ToDouble(temp[4 + iStarIndex], culture),
-                                    Convert.ToDouble(temp[5 + iStarIndex], culture),
-                                    Convert.ToDouble(temp[6 + iStarIndex], culture),
-                                    Convert.ToDouble(temp[7 + iStarIndex], culture),
-                                    Convert.ToDouble(temp[8 + iStarIndex], culture),
-                                    Convert.ToDouble(temp[9 + iStarIndex], culture),
-                                    Convert.ToDouble(temp[10 + iStarIndex], culture)));
-                                // The row is added only after all nine conversions have succeeded,
+                                // The row is added only after all seven conversions have succeeded,
                                 // so a field that fails to parse leaves no half-filled row. Rows
                                 // from earlier blocks of the same line stay.
                                 dt.Rows.Add(dr);
@@ -409,8 +398,7 @@ namespace SATAlignTool.Forms
                 // The name is passed as a string literal, so single quotes are doubled. An unknown
                 // name returns no rows.
                 query = query + "PRAGMA TABLE_INFO('" + txtTableName.Text.Replace("'", "''") + "')";
-                DataSet ds = new DataSet();
-                ds = service.GetDataInDataSet(query);
+                DataSet ds = service.GetDataInDataSet(query);
                 dgvColMap.DataSource = ds.Tables[0];
                 dgvColMap.Refresh();
             }
@@ -430,8 +418,7 @@ namespace SATAlignTool.Forms
                 // Filtering on type = 'table' keeps out index and trigger rows of sqlite_master
                 // that carry the same tbl_name.
                 query = query + "WHERE tbl_name = '" + txtTableName.Text.Replace("'", "''") + "' AND type = 'table'";
-                DataSet ds = new DataSet();
-                ds = service.GetDataInDataSet(query);
+                DataSet ds = service.GetDataInDataSet(query);
                 dgvFromExcelOrScript.DataSource = ds.Tables[0];
                 dgvFromExcelOrScript.Refresh();
             }
@@ -442,10 +429,10 @@ namespace SATAlignTool.Forms
         }
 
         /// <summary>
-        /// Wired to btnSetDgv. Builds an unbound grid with columns named col0, col1 and so on, and
-        /// a given number of empty rows.
+        /// Builds an unbound grid with columns named col0, col1 and so on, and a given number of
+        /// empty rows.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void btnSetDgv_Click(object sender, EventArgs e)
         {
             try
             {
@@ -608,12 +595,10 @@ namespace SATAlignTool.Forms
 
                 streamReader = new StreamReader(fileName);
                 string inputLine = "";
-                CultureInfo culture = new System.Globalization.CultureInfo("en-US"); //<- uses prober delimiter
                 while ((inputLine = streamReader.ReadLine()) != null)
                 {
                     try
                     {
-                        List<Satellite> sats = new List<Satellite>();
                         string[] temp = inputLine.Split(',');
                         // Lines with an empty first field are skipped. A line with fewer than
                         // three fields throws and is logged by the inner catch.
@@ -843,7 +828,7 @@ namespace SATAlignTool.Forms
             this.btnSetDgv.TabIndex = 22;
             this.btnSetDgv.Text = "set dgv";
             this.btnSetDgv.UseVisualStyleBackColor = true;
-            this.btnSetDgv.Click += new System.EventHandler(this.button1_Click);
+            this.btnSetDgv.Click += new System.EventHandler(this.btnSetDgv_Click);
             // 
             // rtbLog
             // 
@@ -977,7 +962,7 @@ namespace SATAlignTool.Forms
             this.Controls.Add(this.btnCreateFromSCript);
             this.Name = "frmSqlite_ImportLevelSample";
             this.Text = "Sqlite test";
-            this.Load += new System.EventHandler(this.frmMain_Load);
+            this.Load += new System.EventHandler(this.frmSqlite_ImportLevelSample_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgvFromExcelOrScript)).EndInit();
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel2.ResumeLayout(false);
