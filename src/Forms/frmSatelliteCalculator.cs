@@ -444,21 +444,21 @@ namespace SATAlignTool.Forms
                 if (map != null)
                     gr.DrawImage(new Bitmap(map), 0, 0);
 
-                Pen axanumPen = new Pen(Color.FromArgb(136, 137, 137), 3);
-                axanumPen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
-                Pen magentaPen = new Pen(new SolidBrush(Color.Red), 5);
+                Pen axisPen = new Pen(Color.FromArgb(136, 137, 137), 3);
+                axisPen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
+                Pen redPen = new Pen(new SolidBrush(Color.Red), 5);
 
-                SolidBrush greenBrush = new SolidBrush(Color.White);
+                SolidBrush whiteBrush = new SolidBrush(Color.White);
 
-                SolidBrush redBrush2 = new SolidBrush(Color.White);
+                SolidBrush originBrush = new SolidBrush(Color.White);
 
                 Font drawFont = new Font("Arial", 40, FontStyle.Bold);
                 Font drawFont4 = new Font("Arial", 30, FontStyle.Bold);
                 
-                gr.DrawLine(axanumPen, width / 2, 0, width / 2, height);
-                gr.DrawLine(axanumPen, 0, height / 2, width, height / 2);
-                gr.DrawLine(magentaPen, width / 2, (height / 2) - 10, width / 2, (height / 2) + 10);
-                gr.DrawLine(magentaPen, (width / 2) - 10, (height / 2), (width / 2) + 10, (height / 2));
+                gr.DrawLine(axisPen, width / 2, 0, width / 2, height);
+                gr.DrawLine(axisPen, 0, height / 2, width, height / 2);
+                gr.DrawLine(redPen, width / 2, (height / 2) - 10, width / 2, (height / 2) + 10);
+                gr.DrawLine(redPen, (width / 2) - 10, (height / 2), (width / 2) + 10, (height / 2));
 
                 Image satImage = BriveTra.Properties.Resources.satellite;
                 Image stnImage = BriveTra.Properties.Resources.station;
@@ -537,32 +537,32 @@ namespace SATAlignTool.Forms
                 // Longitude -max..+max maps linearly to 0..width, and latitude +zoom..-zoom to
                 // 0..height. At level 1 on a 1280×1280 image, lng 4 gives (4+180)·1280/360 ≈ 654,
                 // and lat 50 gives (90−50)·1024/180 ≈ 228, drawn at 228+128.
-                int x_Azure = Convert.ToInt32((stnLng - (0 - maxLngLat)) * width / (2 * maxLngLat));
-                int y_Azure = Convert.ToInt32((zoom - stnLat) * height / (2 * zoom));
+                int x_Station = Convert.ToInt32((stnLng - (0 - maxLngLat)) * width / (2 * maxLngLat));
+                int y_Station = Convert.ToInt32((zoom - stnLat) * height / (2 * zoom));
 
-                int x_Telgo = Convert.ToInt32((satLng - (0 - maxLngLat)) * width / (2 * maxLngLat));
+                int x_Satellite = Convert.ToInt32((satLng - (0 - maxLngLat)) * width / (2 * maxLngLat));
 
-                SizeF sztxtAzure = gr.MeasureString(string.Format("({0}°,{1}°)", stnLat, stnLng), drawFont4);
-                SizeF sztxtTelgo = gr.MeasureString(string.Format("({0}°,{1}°)", 0, satLng), drawFont4);
+                SizeF sztxtStation = gr.MeasureString(string.Format("({0}°,{1}°)", stnLat, stnLng), drawFont4);
+                SizeF sztxtSatellite = gr.MeasureString(string.Format("({0}°,{1}°)", 0, satLng), drawFont4);
                 SizeF sztxtZero = gr.MeasureString(string.Format("(0°,0°)"), drawFont);
 
-                float x_coord = (x_Azure + (sztxtAzure.Width / 2) > width) ? (x_Azure - sztxtAzure.Width) : (x_Azure - (sztxtAzure.Width / 2));
-                float x_coord2 = (x_Telgo + (sztxtTelgo.Width / 2)) > width ? (x_Telgo - sztxtTelgo.Width) : (x_Telgo - (sztxtTelgo.Width / 2));
+                float x_coord = (x_Station + (sztxtStation.Width / 2) > width) ? (x_Station - sztxtStation.Width) : (x_Station - (sztxtStation.Width / 2));
+                float x_coord2 = (x_Satellite + (sztxtSatellite.Width / 2)) > width ? (x_Satellite - sztxtSatellite.Width) : (x_Satellite - (sztxtSatellite.Width / 2));
 
                 // Clamped to 0 so a label above a station near the top edge stays on the image.
-                float y_coord = (y_Azure - ((stnImage.Height / 2) + sztxtAzure.Height)) < 0 ? 0 : (y_Azure - ((stnImage.Height / 2) + sztxtAzure.Height));
-                float y_coord2 = (height / 2) - ((satImage.Height / 2) + sztxtTelgo.Height);
+                float y_coord = (y_Station - ((stnImage.Height / 2) + sztxtStation.Height)) < 0 ? 0 : (y_Station - ((stnImage.Height / 2) + sztxtStation.Height));
+                float y_coord2 = (height / 2) - ((satImage.Height / 2) + sztxtSatellite.Height);
 
-                gr.DrawImage(new Bitmap(satImage), x_Telgo - (satImage.Width / 2), (height / 2) - (satImage.Height / 2) + sumHeight);
-                gr.DrawImage(new Bitmap(stnImage), x_Azure - (stnImage.Width / 2), y_Azure - (stnImage.Height / 2) + sumHeight);
+                gr.DrawImage(new Bitmap(satImage), x_Satellite - (satImage.Width / 2), (height / 2) - (satImage.Height / 2) + sumHeight);
+                gr.DrawImage(new Bitmap(stnImage), x_Station - (stnImage.Width / 2), y_Station - (stnImage.Height / 2) + sumHeight);
 
                 // The two halves together hold for any station within 5° of the equator; there the
                 // label goes below the station icon instead of above it.
                 if (Math.Abs(stnLat - 0) < 5 && Math.Abs(stnLng - satLng) >= 15 || (Math.Abs(stnLat - 0) < 5 && Math.Abs(stnLng - satLng) < 15))
-                    y_coord = y_Azure + (stnImage.Height / 2);
-                gr.DrawString(string.Format("({0}°,{1}°)", Math.Round(stnLat, 2), Math.Round(stnLng, 2)), drawFont4, greenBrush, x_coord, y_coord + sumHeight);
+                    y_coord = y_Station + (stnImage.Height / 2);
+                gr.DrawString(string.Format("({0}°,{1}°)", Math.Round(stnLat, 2), Math.Round(stnLng, 2)), drawFont4, whiteBrush, x_coord, y_coord + sumHeight);
 
-                gr.DrawString(string.Format("({0}°,{1}°)", 0, satLng), drawFont4, greenBrush, x_coord2, y_coord2 + sumHeight);
+                gr.DrawString(string.Format("({0}°,{1}°)", 0, satLng), drawFont4, whiteBrush, x_coord2, y_coord2 + sumHeight);
 
                 PointF center = new PointF(width / 2, (height / 2) + sumHeight);
                 PointF textOrigin = new PointF(center.X, center.Y);
@@ -592,12 +592,12 @@ namespace SATAlignTool.Forms
                     // The label turns red and sits up and to the right of the centre cross.
                     if (gap < 15 || lat_lat < 15 || lng_lng < 15)
                     {
-                        redBrush2 = new SolidBrush(Color.Red);
+                        originBrush = new SolidBrush(Color.Red);
                         textOrigin = new PointF(center.X + offset, center.Y - (sztxtZero.Height + offset));
                     }
                 }
 
-                gr.DrawString("(0°,0°)", drawFont, redBrush2, textOrigin);
+                gr.DrawString("(0°,0°)", drawFont, originBrush, textOrigin);
 
                 map.Dispose();
                 satImage.Dispose();
@@ -775,7 +775,7 @@ namespace SATAlignTool.Forms
             using (Graphics gr = Graphics.FromImage(btLosFin))
             {
                 Font drawFont = new Font("Arial", 25, FontStyle.Bold);
-                SolidBrush redBrush = new SolidBrush(Color.Black);
+                SolidBrush blackBrush = new SolidBrush(Color.Black);
 
                 Image backgroundImg = ResizeImage(BriveTra.Properties.Resources.los, 900, 900);
 
@@ -786,8 +786,8 @@ namespace SATAlignTool.Forms
                 Point msg2Point = new Point(256, 568);
 
                 // These text positions assume the 1000×1000 btLosFin.
-                gr.DrawString(string.Format("{0}", "obstructedLOS"), drawFont, redBrush, msg1Point);
-                gr.DrawString(string.Format("{0}", "clearLOS"), drawFont, redBrush, msg2Point);
+                gr.DrawString(string.Format("{0}", "obstructedLOS"), drawFont, blackBrush, msg1Point);
+                gr.DrawString(string.Format("{0}", "clearLOS"), drawFont, blackBrush, msg2Point);
             }
 
             Point pointEzapFin = new Point(0, 0);
