@@ -38,8 +38,8 @@ namespace SATAlignTool.Controls
             ClickHandler = handler;
 
         }
-        public CustomDialogButton(string sText, bool enable, eClickType eType, string sReturnResult, Clicked clickHandler, Color ButtonTextColor, Color ButtonColor) :
-            this(sText, enable, eType, sReturnResult, clickHandler)
+        public CustomDialogButton(string sText, bool closeOnClick, eClickType clickType, string customClickName, Clicked clickHandler, Color ButtonTextColor, Color ButtonColor) :
+            this(sText, closeOnClick, clickType, customClickName, clickHandler)
         {
             // Hover colours start as the swapped normal colours, so hovering inverts the button.
             this.ForeColor = ButtonTextColor;

@@ -30,7 +30,7 @@ namespace SATAlignTool.Controls
         public string Title { get; set; }
         public string Message { get; set; }
 
-        private void ctlCustomDialog_Load(object sender, EventArgs e)
+        private void frmCustomDialog_Load(object sender, EventArgs e)
         {
 
         }
@@ -115,7 +115,7 @@ namespace SATAlignTool.Controls
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "frmCustomDialog";
-            this.Load += ctlCustomDialog_Load;
+            this.Load += frmCustomDialog_Load;
             this.ResumeLayout(false);
         }
     }

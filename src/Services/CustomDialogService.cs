@@ -8,7 +8,7 @@ namespace SATAlignTool.Services
     {
         public Controls.frmCustomDialog GetOkDialog(string title, string message, Controls.CustomDialogButton.Clicked okClickHandler = null)
         {
-            var buttons = new List<Controls.CustomDialogButton>() { new Controls.CustomDialogButton("OK", enable: true, eType: Controls.CustomDialogButton.eClickType.Ok, sReturnResult: "OK", clickHandler: okClickHandler, ButtonColor: Color.RoyalBlue, ButtonTextColor: Color.White) };
+            var buttons = new List<Controls.CustomDialogButton>() { new Controls.CustomDialogButton("OK", closeOnClick: true, clickType: Controls.CustomDialogButton.eClickType.Ok, customClickName: "OK", clickHandler: okClickHandler, ButtonColor: Color.RoyalBlue, ButtonTextColor: Color.White) };
             return new Controls.frmCustomDialog(title, message, buttons);
         }
 
@@ -16,8 +16,8 @@ namespace SATAlignTool.Services
         {
             var buttons = new List<Controls.CustomDialogButton>()
             {
-                new Controls.CustomDialogButton("OK", enable: true, eType: Controls.CustomDialogButton.eClickType.Ok, sReturnResult: "OK", clickHandler: okClickHandler, ButtonColor: Color.RoyalBlue, ButtonTextColor: Color.White),
-                new Controls.CustomDialogButton("Cancel", enable: true, eType: Controls.CustomDialogButton.eClickType.Cancel, sReturnResult: "CANCEL", clickHandler: cancelClickHandler, ButtonColor: Color.Red, ButtonTextColor: Color.White)
+                new Controls.CustomDialogButton("OK", closeOnClick: true, clickType: Controls.CustomDialogButton.eClickType.Ok, customClickName: "OK", clickHandler: okClickHandler, ButtonColor: Color.RoyalBlue, ButtonTextColor: Color.White),
+                new Controls.CustomDialogButton("Cancel", closeOnClick: true, clickType: Controls.CustomDialogButton.eClickType.Cancel, customClickName: "CANCEL", clickHandler: cancelClickHandler, ButtonColor: Color.Red, ButtonTextColor: Color.White)
             };
             return new Controls.frmCustomDialog(title, message, buttons);
         }
@@ -26,9 +26,9 @@ namespace SATAlignTool.Services
         {
             var buttons = new List<Controls.CustomDialogButton>()
             {
-                new Controls.CustomDialogButton("Yes", enable: true, eType: Controls.CustomDialogButton.eClickType.Yes, sReturnResult: "YES", clickHandler: yesClickHandler, ButtonColor: Color.RoyalBlue, ButtonTextColor: Color.White),
-                new Controls.CustomDialogButton("No", enable: true, eType: Controls.CustomDialogButton.eClickType.No, sReturnResult: "NO", clickHandler: noClickHandler, ButtonColor: Color.DarkSalmon, ButtonTextColor: Color.White),
-                new Controls.CustomDialogButton("Cancel", enable: true, eType: Controls.CustomDialogButton.eClickType.Cancel, sReturnResult: "CANCEL", clickHandler: cancelClickHandler, ButtonColor: Color.Red, ButtonTextColor: Color.White)
+                new Controls.CustomDialogButton("Yes", closeOnClick: true, clickType: Controls.CustomDialogButton.eClickType.Yes, customClickName: "YES", clickHandler: yesClickHandler, ButtonColor: Color.RoyalBlue, ButtonTextColor: Color.White),
+                new Controls.CustomDialogButton("No", closeOnClick: true, clickType: Controls.CustomDialogButton.eClickType.No, customClickName: "NO", clickHandler: noClickHandler, ButtonColor: Color.DarkSalmon, ButtonTextColor: Color.White),
+                new Controls.CustomDialogButton("Cancel", closeOnClick: true, clickType: Controls.CustomDialogButton.eClickType.Cancel, customClickName: "CANCEL", clickHandler: cancelClickHandler, ButtonColor: Color.Red, ButtonTextColor: Color.White)
             };
             return new Controls.frmCustomDialog(title, message, buttons);
         }
@@ -37,19 +37,19 @@ namespace SATAlignTool.Services
         {
             var buttons = new List<Controls.CustomDialogButton>()
             {
-                new Controls.CustomDialogButton("Yes", enable: true, eType: Controls.CustomDialogButton.eClickType.Yes, sReturnResult: "YES", clickHandler: yesClickHandler, ButtonColor: Color.RoyalBlue, ButtonTextColor: Color.White),
-                new Controls.CustomDialogButton("No", enable: true, eType: Controls.CustomDialogButton.eClickType.No, sReturnResult: "NO", clickHandler: noClickHandler, ButtonColor: Color.DarkSalmon, ButtonTextColor: Color.White),
+                new Controls.CustomDialogButton("Yes", closeOnClick: true, clickType: Controls.CustomDialogButton.eClickType.Yes, customClickName: "YES", clickHandler: yesClickHandler, ButtonColor: Color.RoyalBlue, ButtonTextColor: Color.White),
+                new Controls.CustomDialogButton("No", closeOnClick: true, clickType: Controls.CustomDialogButton.eClickType.No, customClickName: "NO", clickHandler: noClickHandler, ButtonColor: Color.DarkSalmon, ButtonTextColor: Color.White),
             };
             return new Controls.frmCustomDialog(title, message, buttons);
         }
 
-        public Controls.frmCustomDialog GetPrevNextDialog(string title, string message, Controls.CustomDialogButton.Clicked yesClickHandler = null, Controls.CustomDialogButton.Clicked noClickHandler = null)
+        public Controls.frmCustomDialog GetPrevNextDialog(string title, string message, Controls.CustomDialogButton.Clicked nextClickHandler = null, Controls.CustomDialogButton.Clicked prevClickHandler = null)
         {
             // Next is added before Prev.
             var buttons = new List<Controls.CustomDialogButton>()
             {
-                new Controls.CustomDialogButton("Next", enable: true, eType: Controls.CustomDialogButton.eClickType.Next, sReturnResult: "NEXT", clickHandler: yesClickHandler, ButtonColor: Color.RoyalBlue, ButtonTextColor: Color.White),
-                new Controls.CustomDialogButton("Prev", enable: true, eType: Controls.CustomDialogButton.eClickType.Prev, sReturnResult: "PREV", clickHandler: noClickHandler, ButtonColor: Color.RoyalBlue, ButtonTextColor: Color.White),
+                new Controls.CustomDialogButton("Next", closeOnClick: true, clickType: Controls.CustomDialogButton.eClickType.Next, customClickName: "NEXT", clickHandler: nextClickHandler, ButtonColor: Color.RoyalBlue, ButtonTextColor: Color.White),
+                new Controls.CustomDialogButton("Prev", closeOnClick: true, clickType: Controls.CustomDialogButton.eClickType.Prev, customClickName: "PREV", clickHandler: prevClickHandler, ButtonColor: Color.RoyalBlue, ButtonTextColor: Color.White),
             };
             return new Controls.frmCustomDialog(title, message, buttons);
         }
