@@ -23,7 +23,7 @@ namespace SATAlignTool.Services
         /// </summary>
         public List<Country> GetCountries(string sSatellite)
         {
-            List<Country> countrieskList = new List<Country>();
+            List<Country> countriesList = new List<Country>();
 
             var allLevels = lvlService.GetLevels();
             Dictionary<string, Country> dictCountriesList = new Dictionary<string, Country>();
@@ -37,14 +37,14 @@ namespace SATAlignTool.Services
                 }
                 var country = new Country(sCountry);
                 dictCountriesList.Add(sCountry, country);
-                countrieskList.Add(country);
+                countriesList.Add(country);
                 // Each rescan drops every country already taken, so the list shrinks until the
                 // loop ends.
                 lvlList = allLevels.Where(s => s.Satellite.ToUpper() == sSatellite.ToUpper()
                 && !dictCountriesList.ContainsKey(s.Country)).ToList();
             }
 
-            return countrieskList;
+            return countriesList;
         }
 
         /// <summary>

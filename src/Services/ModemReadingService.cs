@@ -78,10 +78,8 @@ namespace SATAlignTool.Services
             try
             {
                 var targetIP = new IPEndPoint(IPAddress.Parse(param.IP), 161);
-                var Variables = new OctetString("public");
-                IList<Variable> result = Messenger.Get(param.Version, targetIP, Variables, lstVariables, TIMEOUT_MILLI);
-
-                return result;
+                var community = new OctetString("public");
+                return Messenger.Get(param.Version, targetIP, community, lstVariables, TIMEOUT_MILLI);
 
 
             }

@@ -202,7 +202,7 @@ namespace SATAlignTool.Services
         /// ProgressChanged runs on the thread whose synchronization context is current when this is
         /// called. Calling from the UI thread lets the handler touch controls.
         /// </summary>
-        private void logMessage(eLogLevel info, string sMsg)
+        private void logMessage(eLogLevel logLevel, string sMsg)
         {
             try
             {
@@ -210,7 +210,7 @@ namespace SATAlignTool.Services
                 // one is still being formatted waits in the queue, and entries keep their order.
                 lock (pending)
                 {
-                    pending.Enqueue(new LogWorkerInputArgument(sMsg, info));
+                    pending.Enqueue(new LogWorkerInputArgument(sMsg, logLevel));
                     if (!worker.IsBusy)
                     {
                         worker.RunWorkerAsync(pending.Dequeue());

@@ -53,9 +53,9 @@ namespace SATAlignTool.Services
                     break;
                 }
                 var sSatellitePosition = GetSatellitePosition(strSatellite);
-                Satellite strSatelliteObj = new Satellite(strSatellite, sSatellitePosition);
-                dictSatelliteList.Add(strSatellite, strSatelliteObj);
-                SatellitesCache.Add(strSatelliteObj);
+                Satellite satellite = new Satellite(strSatellite, sSatellitePosition);
+                dictSatelliteList.Add(strSatellite, satellite);
+                SatellitesCache.Add(satellite);
                 // Leaving out every satellite already taken shrinks the list each pass, so the
                 // loop ends.
                 lvlList = allLevels.Where(s =>  !dictSatelliteList.ContainsKey(s.Satellite)).ToList();
