@@ -432,6 +432,7 @@ namespace SATAlignTool.Forms
             IPAddress outValue;
             string userHost = txtModemIP.Text;
 
+            #endregion
 
             // Checked in display order, so only the first missing choice is reported.
             if (string.IsNullOrEmpty(antSize) ||
@@ -474,9 +475,6 @@ namespace SATAlignTool.Forms
                 MessageBox.Show("Invalid IP address - Kindly check", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-
-
-            #endregion
             else
             {
                 // Starting a run resets the maximum so it reflects this run only.
@@ -904,6 +902,6 @@ namespace SATAlignTool.Forms
             }
         }
 
+        #endregion
     }
 }
-#endregion

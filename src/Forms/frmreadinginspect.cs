@@ -595,9 +595,7 @@ namespace SATAlignTool.Forms
 
                         // Running mean of the valid readings so far. Example: readings 6 then 8
                         // give 6, then (6 * 1 + 8) / 2 = 7.
-                        double newtotal = (total * (nIterations - 1) + currentLevel) / nIterations;
-
-                        total = newtotal;
+                        total = (total * (nIterations - 1) + currentLevel) / nIterations;
                     }
 
                     int timeToCheck = (int)DateTime.Now.Subtract(tmpTime).TotalMilliseconds;
